@@ -288,7 +288,6 @@ namespace CommLib
             m_Comm.Parity = Parity.Even;
             m_Comm.StopBits = StopBits.One;
             m_Comm.BaudRate = 9600;
-            m_Comm.ReceivedBytesThreshold = 1;
             m_Comm.DataReceived += new SerialDataReceivedEventHandler(m_Comm_DataReceived);
             m_Comm.ErrorReceived += new SerialErrorReceivedEventHandler(m_Comm_ErrorReceived);
 
