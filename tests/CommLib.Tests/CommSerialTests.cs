@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using CommLib;
+using Xunit;
+
+namespace CommLib.Tests
+{
+    /// <summary>
+    /// CommSerial on /dev/ttyUSB0 against the stand-in unit that stubs/unit.sh starts. Needs root
+    /// and stubs/bin/libptyioctl.so in LD_PRELOAD (see the README's test command).
+    /// </summary>
+    [Collection("Unit")]
+    public class CommSerialTests
+    {
+        /// <summary>The stand-in unit of one type and the PC's port opened on it.</summary>
+        private sealed class Unit : IDisposable
+        {
+            public readonly CommSerial Port = new CommSerial("/dev/ttyUSB0");
+
+            public Unit(string type)
+            {
+                Script("start " + type);
+                try
+                {
+                    Port.Open();
+                }
+                catch
+                {
+                    Dispose();
+                    throw;
+                }
+            }
+
+            /// <summary>
+            /// Sends after a 100 ms pause, as Comm.SendLoop does: under Mono the receive thread polls
+            /// every 500 ms, the same as the ACK wait, so a request sent at once can miss its ACK.
+            /// </summary>
+            public Packet.eRes Request(Packet request)
+            {
+                Thread.Sleep(100);
+                return Port.SendPacket(request, false);
+            }
+
+            /// <summary>Sends the request and returns the reply, which must be of type T.</summary>
+            public T Send<T>(Packet request) where T : Packet
+            {
+                Assert.Equal(Packet.eRes.OK, Request(request));
+                return Assert.IsType<T>(Port.GetReceiveData());
+            }
+
+            public void Dispose()
+            {
+                Port.Close();
+                Script("stop");
+            }
+
+            private static void Script(string args)
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "stubs", "unit.sh")))
+                {
+                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                }
+                using (Process p = Process.Start("bash", Path.Combine(dir, "stubs", "unit.sh") + " " + args))
+                {
+                    p.WaitForExit();
+                    Assert.Equal(0, p.ExitCode);
+                }
+            }
+        }
+
+        [Fact]
+        public void WriteIsAnsweredWithEok()
+        {
+            using (Unit unit = new Unit("GH"))
+            {
+                unit.Send<PackEOK>(new PackLAW(Packet.eLangMode.Dutch));
+            }
+        }
+
+        [Fact]
+        public void ReadReturnsWhatWasWritten()
+        {
+            using (Unit unit = new Unit("GT"))
+            {
+                unit.Send<PackEOK>(new PackMW2("*1234"));
+                Assert.Equal("*1234", unit.Send<PackMA2>(new PackMR2()).ManagerCode);
+
+                unit.Send<PackEOK>(new PackTMW(Packet.eTimerNum.CallTime, 45));
+                PackTMA tma = unit.Send<PackTMA>(new PackTMR(Packet.eTimerNum.CallTime));
+                Assert.Equal(Packet.eTimerNum.CallTime, tma.TimerNum);
+                Assert.Equal(45, tma.Value);
+            }
+        }
+
+        [Fact]
+        public void BckTimesOutOnGt()
+        {
+            using (Unit unit = new Unit("GT"))
+            {
+                Assert.Equal(Packet.eRes.Timeout, unit.Request(new PackBCK()));
+            }
+        }
+
+        [Fact]
+        public void BckIsAnsweredByBcx()
+        {
+            using (Unit unit = new Unit("BCX"))
+            {
+                unit.Send<PackBCX>(new PackBCK());
+            }
+        }
+    }
+}
