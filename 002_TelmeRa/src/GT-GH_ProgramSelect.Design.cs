@@ -1,4 +1,4 @@
-using GTI = TelmeRa.GlobalInstance;
+using GTI = TelmeRa.GTI;
 
 namespace TelmeRa {
 	partial class S01_ModeSelect {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using GTI = TelmeRa.GlobalInstance;
+using GTI = TelmeRa.GTI;
 
 namespace TelmeRa {
 	/// <summary>

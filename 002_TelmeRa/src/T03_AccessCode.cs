@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GTI = TelmeRa.GeneralInformation;
+using GTI = TelmeRa.GTI;
 using TelmeRa.Common;
 using TelmeRa.GUIControls;
 

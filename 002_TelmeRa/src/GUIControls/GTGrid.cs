@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using TelmeRa.Common;
 
@@ -62,7 +63,8 @@ namespace TelmeRa.GUIControls
 		{
 			// Width is sized to the sum of visible column widths, plus the scroll bar width and a
 			// 3 pixel margin when the vertical scroll bar is shown.
-			this.Width = this.Columns.GetColumnsWidth(DataGridViewElementStates.Visible);
+			// Summed here because Mono's GetColumnsWidth(Visible) returns 0.
+			this.Width = this.Columns.Cast<DataGridViewColumn>().Where(col => col.Visible).Sum(col => col.Width);
 
 			if (VerticalScrollBar.Visible)
 			{

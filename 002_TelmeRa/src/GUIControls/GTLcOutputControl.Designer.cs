@@ -1,4 +1,4 @@
-using GTI;
+using GTI = TelmeRa.GTI;
 
 namespace TelmeRa.GUIControls
 {

@@ -1,4 +1,4 @@
-using GTI;
+using GTI = TelmeRa.GTI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+
+namespace TelmeRa.GUIControls
+{
+    /// <summary>
+    /// 入力タイプと最大バイト数を持つグリッドのテキスト列
+    /// </summary>
+    public class GTGridTextBoxColumn : DataGridViewColumn
+    {
+        /// <summary>最大入力バイト数(-1は制限なし)</summary>
+        public int MaxByteLen { get; set; }
+
+        /// <summary>入力タイプ</summary>
+        public eInputType InputType { get; set; }
+
+        /// <summary>貼り付けで不正な値を直すときに確認を表示するか</summary>
+        public bool IsShowPasteConfirm { get; set; }
+
+        public GTGridTextBoxColumn()
+            : base(new GTGridTextBoxCell())
+        {
+            IsShowPasteConfirm = true;
+            SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+
+        public GTGridTextBoxColumn(string name, string header, int width,
+            DataGridViewContentAlignment alignment, bool readOnly, eInputType inputType, int maxByteLen)
+            : this()
+        {
+            Name = name;
+            HeaderText = header;
+            Width = Math.Max(width, MinimumWidth);
+            DefaultCellStyle.Alignment = alignment;
+            ReadOnly = readOnly;
+            InputType = inputType;
+            MaxByteLen = maxByteLen;
+        }
+
+        public override object Clone()
+        {
+            GTGridTextBoxColumn col = (GTGridTextBoxColumn)base.Clone();
+            col.MaxByteLen = MaxByteLen;
+            col.InputType = InputType;
+            col.IsShowPasteConfirm = IsShowPasteConfirm;
+            return col;
+        }
+
+        /// <summary>
+        /// GTGridTextBoxEditingControlで編集するセル
+        /// </summary>
+        private class GTGridTextBoxCell : DataGridViewTextBoxCell
+        {
+            public override Type EditType
+            {
+                get { return typeof(GTGridTextBoxEditingControl); }
+            }
+        }
+    }
+}
