@@ -101,7 +101,7 @@ namespace TelmeRa.Tests
                 s_Answers.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("CommonDialog"), f =>
                 {
                     Control[] controls = f.Controls.Cast<Control>().ToArray();
-                    controls.OfType<ComboBox>().First(c => !c.Text.StartsWith("*.")).Text = path;
+                    controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     Button ok = controls.OfType<Button>().First(b => b.Text != "Cancel" && b.Text != "Help");
                     f.BeginInvoke((MethodInvoker)ok.PerformClick);
                 }));
@@ -176,7 +176,8 @@ namespace TelmeRa.Tests
                 s_TopSince = DateTime.Now;
             }
             // An answer's click runs after this tick: give it time before the next answer.
-            if (top == null || DateTime.Now - s_LastAnswer < TimeSpan.FromMilliseconds(500))
+            // The progress dialog closes itself when the transfer ends.
+            if (top == null || top is W06_Progress || DateTime.Now - s_LastAnswer < TimeSpan.FromMilliseconds(500))
             {
                 return;
             }

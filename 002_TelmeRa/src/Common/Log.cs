@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 
 namespace TelmeRa.Common
 {
@@ -17,7 +16,7 @@ namespace TelmeRa.Common
             {
                 lock (m_ObjLock)
                 {
-                    File.AppendAllText(Path.Combine(Application.StartupPath, "TelmeRa.log"),
+                    File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TelmeRa.log"),
                         DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff ") + message + Environment.NewLine);
                 }
             }
