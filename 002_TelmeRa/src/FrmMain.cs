@@ -212,6 +212,9 @@ namespace TelmeRa
             // selection.
             int iSelected = tabWindow.SelectedIndex;
             tabWindow.SuspendLayout();
+            // Under Mono, clearing the pages while one of them holds the focus fails, so the focus
+            // goes to the tab control first.
+            ResetFucus();
             tabWindow.TabPages.Clear();
             foreach (TabPage page in m_TabPages.Values)
             {

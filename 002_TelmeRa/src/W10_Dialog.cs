@@ -29,6 +29,9 @@ namespace TelmeRa
 			m_Buttons = buttons;
 			InitializeComponent();
 			lblMessage.Text = message;
+			// メッセージを幅360で折り返した大きさに合わせる(ボタンの行は下に固定)
+			lblMessage.Size = TextRenderer.MeasureText(message, lblMessage.Font, new Size(360, 0), TextFormatFlags.WordBreak);
+			this.ClientSize = new Size(Math.Max(lblMessage.Width, 260) + 40, lblMessage.Height + 85);
 			SetLanguage();
 		}
 
@@ -40,10 +43,7 @@ namespace TelmeRa
 			// 
 			// lblMessage
 			// 
-			this.lblMessage.AutoSize = true;
 			this.lblMessage.Location = new System.Drawing.Point(20, 20);
-			this.lblMessage.MaximumSize = new System.Drawing.Size(360, 0);
-			this.lblMessage.MinimumSize = new System.Drawing.Size(260, 30);
 			this.lblMessage.Name = "lblMessage";
 			// 
 			// pnlButtons
@@ -72,8 +72,6 @@ namespace TelmeRa
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.AutoSize = true;
-			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.Controls.Add(this.lblMessage);
 			this.Controls.Add(this.pnlButtons);
 			this.Name = "W10_Dialog";

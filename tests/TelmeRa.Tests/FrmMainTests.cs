@@ -182,6 +182,10 @@ namespace TelmeRa.Tests
             Ui.Run(() =>
             {
                 GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                // A page's control holds the focus while the tabs are rebuilt.
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_TIMER];
+                Ui.Field<GTTextBox>(Tab<T05_Timer>(form, FrmMain.TAB_TIMER), "txtCallTimer").Focus();
                 GTI.UnitData.Lift = true;
                 Ui.ClickMenu(form, "menuLiftSetting");
                 Assert.Contains(FrmMain.TAB_LIFT1, TabNames(form));
