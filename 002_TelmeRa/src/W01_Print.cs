@@ -118,13 +118,17 @@ namespace TelmeRa
 		/// </summary>
 		private void doc_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// 位置はポイントで描く(MarginBoundsは1/100インチ、Monoの印刷はDisplay単位を1/72インチとして扱う)
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			float left = e.MarginBounds.Left * 0.72f;
+			float bottom = e.MarginBounds.Bottom * 0.72f;
 			using (Font font = new Font(FontFamily.GenericMonospace, 10))
 			{
 				float lineHeight = font.GetHeight(e.Graphics);
-				float y = e.MarginBounds.Top;
-				while (m_LineIndex < m_Lines.Count && y + lineHeight <= e.MarginBounds.Bottom)
+				float y = e.MarginBounds.Top * 0.72f;
+				while (m_LineIndex < m_Lines.Count && y + lineHeight <= bottom)
 				{
-					e.Graphics.DrawString(m_Lines[m_LineIndex++], font, Brushes.Black, e.MarginBounds.Left, y);
+					e.Graphics.DrawString(m_Lines[m_LineIndex++], font, Brushes.Black, left, y);
 					y += lineHeight;
 				}
 			}
