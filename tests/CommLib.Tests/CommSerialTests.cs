@@ -1,8 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using CommLib;
+using TelmeRa.Tests.Shared;
 using Xunit;
 
 namespace CommLib.Tests
@@ -21,7 +21,7 @@ namespace CommLib.Tests
 
             public Unit(string type)
             {
-                Script("start " + type);
+                UnitScript.Run("start " + type);
                 try
                 {
                     Port.Open();
@@ -53,21 +53,7 @@ namespace CommLib.Tests
             public void Dispose()
             {
                 Port.Close();
-                Script("stop");
-            }
-
-            private static void Script(string args)
-            {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "stubs", "unit.sh")))
-                {
-                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                }
-                using (Process p = Process.Start("bash", Path.Combine(dir, "stubs", "unit.sh") + " " + args))
-                {
-                    p.WaitForExit();
-                    Assert.Equal(0, p.ExitCode);
-                }
+                UnitScript.Run("stop");
             }
         }
 

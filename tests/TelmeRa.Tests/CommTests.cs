@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -7,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TelmeRa;
 using TelmeRa.Common;
+using TelmeRa.Tests.Shared;
 using Xunit;
 
 namespace TelmeRa.Tests
@@ -22,27 +22,13 @@ namespace TelmeRa.Tests
 
         public void Dispose()
         {
-            Script("stop");
-        }
-
-        private static void Script(string args)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "unit.sh")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            }
-            using (Process p = Process.Start("bash", Path.Combine(dir, "stubs", "unit.sh") + " " + args))
-            {
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-            }
+            UnitScript.Run("stop");
         }
 
         /// <summary>Starts the stand-in unit, then the program in the mode, and picks the unit's port in Communication > COM port.</summary>
         private static FrmMain Start(string unit, string mode)
         {
-            Script("start " + unit + " " + ImagePath);
+            UnitScript.Run("start " + unit + " " + ImagePath);
             FrmMain form = Ui.Start("btn" + mode);
             Ui.Run(() =>
             {
@@ -267,7 +253,7 @@ namespace TelmeRa.Tests
             }, 120);
 
             // No unit on the line.
-            Script("stop");
+            UnitScript.Run("stop");
             AnswerConfirm<W04_Import>(false);
             AnswerPassword("*1111");
             Ui.AnswerMessage<W09_Error>(GTI.LangFile.COMMUNI_ERRORMSG, "btnOK");
