@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TelmeRa
@@ -8,6 +9,14 @@ namespace TelmeRa
     /// </summary>
     public class T00_TabWindowBase : UserControl, ILangChangable
     {
+        /// <summary>
+        /// 既定のサイズ: デザイナがサイズを設定しないタブ画面もリフト設定画面と同じ大きさにする
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(749, 400); }
+        }
+
         /// <summary>
         /// 入力チェック: 子コントロールの検証の後、画面の入力値をチェックする
         /// </summary>

@@ -254,5 +254,24 @@ namespace TelmeRa.Tests
             });
             Ui.Close(form);
         }
+
+        [Fact]
+        public void TabWindowsWithoutADesignerSizeShowAllTheirControls()
+        {
+            FrmMain form = Ui.Start("btnGT");
+            Ui.Run(() =>
+            {
+                GTI.UnitData.Lift = true;
+                Ui.ClickMenu(form, "menuLiftSetting");
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                foreach (string name in new[] { FrmMain.TAB_ACODE, FrmMain.TAB_MESGE, FrmMain.TAB_LIFT2 })
+                {
+                    tabs.SelectedTab = tabs.TabPages[name];
+                    T00_TabWindowBase tab = form.GetTabWindow(name);
+                    Assert.Empty(tab.Controls.Cast<Control>().Where(c => !tab.ClientRectangle.Contains(c.Bounds)).Select(c => name + ":" + c.Name));
+                }
+            });
+            Ui.Close(form);
+        }
     }
 }
