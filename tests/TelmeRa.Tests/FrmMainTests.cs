@@ -273,5 +273,30 @@ namespace TelmeRa.Tests
             });
             Ui.Close(form);
         }
+
+        [Fact]
+        public void EnterInAnEditedCellCommitsItAndMovesOn()
+        {
+            FrmMain form = Ui.Start("btnGT");
+            Ui.Run(() =>
+            {
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_RESID];
+                GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                grid.Focus();
+                grid.CurrentCell = grid["colRoomNo", 0];
+                // Typed and entered as the user does; the name is the last column shown, the link columns are hidden.
+                foreach (string text in new[] { "101", "SMITH" })
+                {
+                    grid.BeginEdit(true);
+                    Control editor = grid.EditingControl;
+                    editor.Text = text;
+                    Message enter = Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                    editor.PreProcessMessage(ref enter);
+                }
+                Assert.Equal(new object[] { "101", "SMITH" }, new[] { grid["colRoomNo", 0].Value, grid["colRoomName", 0].Value });
+            });
+            Ui.Close(form);
+        }
     }
 }

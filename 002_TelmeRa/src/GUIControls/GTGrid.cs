@@ -585,7 +585,8 @@ namespace TelmeRa.GUIControls
                 // no further.
                 while (ProcessTabKey(e.KeyCode))
                 {
-                    if (!CurrentCell.ReadOnly)
+                    // Mono leaves no current cell when Tab passes the last shown column.
+                    if (CurrentCell == null || !CurrentCell.ReadOnly)
                     {
                         break;
                     }
@@ -604,7 +605,8 @@ namespace TelmeRa.GUIControls
                 // and gets the same Tab-like handling.
                 while (ProcessTabKey(keyData))
                 {
-                    if (!CurrentCell.ReadOnly)
+                    // Mono leaves no current cell when Tab passes the last shown column.
+                    if (CurrentCell == null || !CurrentCell.ReadOnly)
                     {
                         break;
                     }
