@@ -700,9 +700,9 @@ namespace TelmeRa
         /// </summary>
         private void menuCut_Click(object sender, EventArgs e)
         {
-            // Edit commands are sent as keystrokes to the focused control, so they act on
-            // whichever text box has focus.
-            SendKeys.SendWait("^X");
+            // Edit commands act on whichever text box has focus.
+            TextBoxBase fTextBox = FocusedTextBox();
+            if (fTextBox != null) fTextBox.Cut();
         }
 
         /// <summary>
@@ -710,8 +710,8 @@ namespace TelmeRa
         /// </summary>
         private void menuCopy_Click(object sender, EventArgs e)
         {
-            // Ctrl+Insert is the copy shortcut used here.
-            SendKeys.SendWait("^{INSERT}");
+            TextBoxBase fTextBox = FocusedTextBox();
+            if (fTextBox != null) fTextBox.Copy();
         }
 
         /// <summary>
@@ -719,7 +719,21 @@ namespace TelmeRa
         /// </summary>
         private void menuPaste_Click(object sender, EventArgs e)
         {
-            SendKeys.SendWait("^V");
+            TextBoxBase fTextBox = FocusedTextBox();
+            if (fTextBox != null) fTextBox.Paste();
+        }
+
+        /// <summary>
+        /// フォーカスのあるテキストボックス (Mono の SendKeys はフォームの ActiveControl にしかキーを送らない)
+        /// </summary>
+        private TextBoxBase FocusedTextBox()
+        {
+            Control fControl = this.ActiveControl;
+            while (fControl is ContainerControl && ((ContainerControl)fControl).ActiveControl != null)
+            {
+                fControl = ((ContainerControl)fControl).ActiveControl;
+            }
+            return fControl as TextBoxBase;
         }
         #endregion
 

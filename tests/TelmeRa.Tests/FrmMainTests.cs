@@ -298,5 +298,31 @@ namespace TelmeRa.Tests
             });
             Ui.Close(form);
         }
+
+        [Fact]
+        public void EditMenuCutsAndPastesInTheFocusedTextBox()
+        {
+            FrmMain form = Ui.Start("btnGT");
+            Ui.Run(() =>
+            {
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_ICODE];
+                TextBox idCode = Ui.Field<TextBox>(Tab<T02_IdCode>(form, FrmMain.TAB_ICODE), "txtIdCode");
+                string code = idCode.Text;
+                idCode.Focus();
+                idCode.SelectAll();
+                Ui.ClickMenu(form, "menuCut");
+                Assert.Equal(new[] { "", code }, new[] { idCode.Text, Clipboard.GetText() });
+
+                tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_RESID];
+                GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                grid.Focus();
+                grid.CurrentCell = grid["colRoomName", 0];
+                grid.BeginEdit(true);
+                Ui.ClickMenu(form, "menuPaste");
+                Assert.Equal(code, grid.EditingControl.Text);
+            });
+            Ui.Close(form);
+        }
     }
 }
