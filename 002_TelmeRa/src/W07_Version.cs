@@ -136,6 +136,8 @@ namespace TelmeRa
 			lblVersion.Text = GTI.LangFile.HELP_TITLE1;
 			lblCopyright.Text = GTI.LangFile.HELP_TITLE2;
 			btnOK.Text = GTI.LangFile.ID2OK;
+			// Mono draws no line that the label cannot hold whole, and its font's line may pass the designer's 13 pixels.
+			lblVersion.Height = Math.Max(lblVersion.Height, lblVersion.PreferredHeight);
 		}
 
 		#endregion

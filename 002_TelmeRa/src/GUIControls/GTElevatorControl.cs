@@ -25,6 +25,11 @@ namespace TelmeRa.GUIControls {
             // action time disabled.
             cmbConnect.SelectedIndex = 0;
             cmbRelay.SelectedIndex = 0;
+            // Mono docks the up-down's text box under its buttons, which hide right-aligned text;
+            // brought to the front, the text box fills only the room the buttons leave.
+            foreach (Control fChild in nudActionTime.Controls) {
+                if (fChild is TextBox) fChild.BringToFront();
+            }
         }
 
         /// <summary>
