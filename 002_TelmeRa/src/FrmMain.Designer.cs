@@ -138,7 +138,6 @@ namespace TelmeRa
             this.menuTopHelp});
             this.menuBar.Location = new System.Drawing.Point(0, 0);
             this.menuBar.Name = "menuBar";
-            this.menuBar.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.menuBar.Size = new System.Drawing.Size(794, 24);
             this.menuBar.TabIndex = 3;
             this.menuBar.Text = "menuStrip1";
@@ -505,6 +504,8 @@ namespace TelmeRa
             this.menuVersion.Size = new System.Drawing.Size(155, 22);
             this.menuVersion.Text = "バージョン情報(&A)";
             this.menuVersion.Click += new System.EventHandler(this.menuVersion_Click);
+            // Set after the drop-downs are made: Mono gives the drop-downs made later this system renderer, which draws no check marks.
+            this.menuBar.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             // 
             // toolBar
             // 
