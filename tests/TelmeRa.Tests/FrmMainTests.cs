@@ -18,6 +18,11 @@ namespace TelmeRa.Tests
             return (T)form.GetTabWindow(name);
         }
 
+        private static GTGrid ResidentsGrid(FrmMain form)
+        {
+            return Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+        }
+
         private static string[] TabNames(FrmMain form)
         {
             return Ui.Field<TabControl>(form, "tabWindow").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
@@ -36,7 +41,7 @@ namespace TelmeRa.Tests
                 Assert.Equal("*1111", Ui.Field<GTTextBox>(Tab<T02_IdCode>(form, FrmMain.TAB_ICODE), "txtIdCode").Text);
                 T05_Timer timer = Tab<T05_Timer>(form, FrmMain.TAB_TIMER);
                 Assert.Equal(new[] { "30", "60", "60" }, new[] { "txtOpeTimer", "txtPrgTimer", "txtCallTimer" }.Select(n => Ui.Field<GTTextBox>(timer, n).Text));
-                Assert.Equal(UnitData.RESIDENCE_MAX, Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence").RowCount);
+                Assert.Equal(UnitData.RESIDENCE_MAX, ResidentsGrid(form).RowCount);
             });
             Ui.Close(form);
         }
@@ -64,7 +69,7 @@ namespace TelmeRa.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ghn");
             FrmMain form = Ui.Start("btnGT");
-            GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+            GTGrid grid = ResidentsGrid(form);
             Ui.AnswerFile(path);
             Ui.Run(() =>
             {
@@ -181,7 +186,7 @@ namespace TelmeRa.Tests
             FrmMain form = Ui.Start("btnGT");
             Ui.Run(() =>
             {
-                GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                GTGrid grid = ResidentsGrid(form);
                 // A page's control holds the focus while the tabs are rebuilt.
                 TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
                 tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_TIMER];
@@ -231,7 +236,7 @@ namespace TelmeRa.Tests
             FrmMain form = Ui.Start("btnGH");
             GTTextBox idCode = Ui.Field<GTTextBox>(Tab<T02_IdCode>(form, FrmMain.TAB_ICODE), "txtIdCode");
             GTTextBox opeTimer = Ui.Field<GTTextBox>(Tab<T05_Timer>(form, FrmMain.TAB_TIMER), "txtOpeTimer");
-            GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+            GTGrid grid = ResidentsGrid(form);
             // Each bad value stops File > Save with its error before anything is asked or saved.
             Ui.AnswerMessage<W09_Error>(GTI.LangFile.IDCODE_ERRORMSG, "btnOK");
             Ui.AnswerMessage<W09_Error>(GTI.LangFile.TIMER_ERRORMSG, "btnOK");
@@ -282,7 +287,7 @@ namespace TelmeRa.Tests
             {
                 TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
                 tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_RESID];
-                GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                GTGrid grid = ResidentsGrid(form);
                 grid.Focus();
                 grid.CurrentCell = grid["colRoomNo", 0];
                 // Typed and entered as the user does; the name is the last column shown, the link columns are hidden.
@@ -315,7 +320,7 @@ namespace TelmeRa.Tests
                 Assert.Equal(new[] { "", code }, new[] { idCode.Text, Clipboard.GetText() });
 
                 tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_RESID];
-                GTGrid grid = Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+                GTGrid grid = ResidentsGrid(form);
                 grid.Focus();
                 grid.CurrentCell = grid["colRoomName", 0];
                 grid.BeginEdit(true);
