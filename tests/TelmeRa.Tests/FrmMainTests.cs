@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,6 +22,18 @@ namespace TelmeRa.Tests
         private static GTGrid ResidentsGrid(FrmMain form)
         {
             return Ui.Field<GTGrid>(Tab<T04_Residence>(form, FrmMain.TAB_RESID), "ghGridResidence");
+        }
+
+        private static void ClickTab(TabControl tabs, string name)
+        {
+            Rectangle tab = tabs.GetTabRect(tabs.TabPages.IndexOf(tabs.TabPages[name]));
+            Ui.Mouse(tabs, tab.Location + new Size(5, 5), MouseButtons.Left);
+        }
+
+        private static void RightClick(GTGrid grid, string column, int row)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            Ui.Mouse(grid, cell.Location + new Size(cell.Width / 2, cell.Height / 2), MouseButtons.Right);
         }
 
         private static string[] TabNames(FrmMain form)
@@ -326,6 +339,44 @@ namespace TelmeRa.Tests
                 grid.BeginEdit(true);
                 Ui.ClickMenu(form, "menuPaste");
                 Assert.Equal(code, grid.EditingControl.Text);
+            });
+            Ui.Close(form);
+        }
+    
+        [Fact]
+        public void LiftRowAndColumnMenusCopyAndPasteValuesThatAreKeptOnLeavingTheTab()
+        {
+            FrmMain form = Ui.Start("btnGT");
+            Ui.Run(() =>
+            {
+                GTI.UnitData.Lift = true;
+                Ui.ClickMenu(form, "menuLiftSetting");
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                ClickTab(tabs, FrmMain.TAB_LIFT2);
+                GTLcOutputControl lift = Ui.Field<GTLcOutputControl>(Tab<T08_Lift2>(form, FrmMain.TAB_LIFT2), "ghLc");
+                GTGrid grid = lift.ghGridLcRelay;
+                grid["colID1", 0].Value = "7";
+                grid["colID3", 0].Value = "5";
+                RightClick(grid, "colRoomNo", 0);
+                Assert.True(lift.contMenuRow.Visible);
+                lift.menuRowCopy.PerformClick();
+                RightClick(grid, "colRoomName", 1);
+                Assert.True(lift.contMenuRow.Visible);
+                lift.menuRowPaste.PerformClick();
+                ClickTab(tabs, FrmMain.TAB_LIFT1);
+                ClickTab(tabs, FrmMain.TAB_LIFT2);
+                Assert.Equal(new object[] { 7, null, 5 }, new[] { grid["colID1", 1].Value, grid["colID2", 1].Value, grid["colID3", 1].Value });
+                Assert.Equal(new[] { 7, 0, 5 }, GTI.UnitData.LcOutput[1].ElevatorInfo.Take(3));
+
+                // The focus is on the tabs now: the column menu opens on the header buttons.
+                Ui.Mouse(lift.btnColID1, new Point(5, 5), MouseButtons.Right);
+                Assert.True(lift.contMenuCol.Visible);
+                lift.menuColCopy.PerformClick();
+                Ui.Mouse(lift.btnColID2, new Point(5, 5), MouseButtons.Right);
+                lift.menuColPaste.PerformClick();
+                ClickTab(tabs, FrmMain.TAB_LIFT1);
+                ClickTab(tabs, FrmMain.TAB_LIFT2);
+                Assert.Equal(new[] { 7, 7 }, GTI.UnitData.LcOutput.Take(2).Select(output => output.ElevatorInfo[1]));
             });
             Ui.Close(form);
         }

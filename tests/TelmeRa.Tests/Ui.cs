@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -113,6 +114,16 @@ namespace TelmeRa.Tests
         {
             Button target = Find<Button>(parent, button);
             parent.BeginInvoke((MethodInvoker)target.PerformClick);
+        }
+
+        /// <summary>Clicks the control at the point through the messages the button's real click sends.</summary>
+        public static void Mouse(Control control, Point point, MouseButtons button)
+        {
+            int down = button == MouseButtons.Left ? 0x201 : 0x204;
+            IntPtr at = (IntPtr)((point.Y << 16) | point.X);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), at) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, at) });
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

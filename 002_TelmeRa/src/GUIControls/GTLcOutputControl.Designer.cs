@@ -453,6 +453,7 @@ namespace TelmeRa.GUIControls
             this.ghGridLcRelay.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ghGridLcRelay_CellMouseDown);
             this.ghGridLcRelay.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.ghGridLcRelay_CellValidating);
             this.ghGridLcRelay.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ghGridLcRelay_CellClick);
+            this.ghGridLcRelay.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ghGridLcRelay_CellMouseClick);
             // 
             // GTLcOutputControl
             // 

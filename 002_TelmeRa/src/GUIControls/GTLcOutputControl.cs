@@ -179,6 +179,14 @@ namespace TelmeRa.GUIControls
             // Other mouse buttons leave the selection unchanged.
             if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
             {
+                // A right click gives the button no focus, so the grid takes it, as in CellMouseDown;
+                // else a column paste made while the focus is outside this control would never reach
+                // ghLc's Validating, which saves it.
+                if (e.Button == MouseButtons.Right)
+                {
+                    this.ghGridLcRelay.Focus();
+                }
+
                 // カーソルを消す
                 this.ghGridLcRelay.ClearSelection();
 
@@ -252,6 +260,8 @@ namespace TelmeRa.GUIControls
                         // 右クリック時
                         // 行選択可能な列ヘッダーにコンテキストメニューを登録する
                         this.ghGridLcRelay.Rows[e.RowIndex].ContextMenuStrip = this.contMenuRow;
+                        // Mono's grid shows only its own menu, not a row's or a cell's
+                        this.ghGridLcRelay.ContextMenuStrip = this.contMenuRow;
                     }
                 }
                 else
@@ -269,6 +279,7 @@ namespace TelmeRa.GUIControls
                         // 右クリック時
                         // セル選択可能な値列にコンテキストメニューを登録する
                         this.ghGridLcRelay[e.ColumnIndex, e.RowIndex].ContextMenuStrip = this.contMenuCell;
+                        this.ghGridLcRelay.ContextMenuStrip = this.contMenuCell;
                     }
                 }
             }
@@ -428,6 +439,18 @@ namespace TelmeRa.GUIControls
             // Reselects the row after the grid's own click handling, but only for the left
             // columns.
             SelectRow(e);
+        }
+
+        /// <summary>
+        /// ghGridLcRelay_CellMouseClickイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ghGridLcRelay_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // Mono raises CellClick before its own click selection, which selects the clicked cell
+            // alone again; CellMouseClick comes after it and before the menu opens.
+            SelectRow(new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
         }
 
         /// <summary>
