@@ -700,9 +700,11 @@ namespace TelmeRa
         /// </summary>
         private void menuCut_Click(object sender, EventArgs e)
         {
-            // Edit commands act on whichever text box has focus.
-            TextBoxBase fTextBox = FocusedTextBox();
-            if (fTextBox != null) fTextBox.Cut();
+            // Edit commands act on whichever text box has focus, or on a focused grid through the
+            // Ctrl keys it handles itself.
+            Control fControl = FocusedControl();
+            if (fControl is TextBoxBase) ((TextBoxBase)fControl).Cut();
+            if (fControl is GUIControls.GTGrid) ((GUIControls.GTGrid)fControl).CallKeyDown(new KeyEventArgs(Keys.Control | Keys.X));
         }
 
         /// <summary>
@@ -710,8 +712,9 @@ namespace TelmeRa
         /// </summary>
         private void menuCopy_Click(object sender, EventArgs e)
         {
-            TextBoxBase fTextBox = FocusedTextBox();
-            if (fTextBox != null) fTextBox.Copy();
+            Control fControl = FocusedControl();
+            if (fControl is TextBoxBase) ((TextBoxBase)fControl).Copy();
+            if (fControl is GUIControls.GTGrid) ((GUIControls.GTGrid)fControl).CallKeyDown(new KeyEventArgs(Keys.Control | Keys.Insert));
         }
 
         /// <summary>
@@ -719,21 +722,22 @@ namespace TelmeRa
         /// </summary>
         private void menuPaste_Click(object sender, EventArgs e)
         {
-            TextBoxBase fTextBox = FocusedTextBox();
-            if (fTextBox != null) fTextBox.Paste();
+            Control fControl = FocusedControl();
+            if (fControl is TextBoxBase) ((TextBoxBase)fControl).Paste();
+            if (fControl is GUIControls.GTGrid) ((GUIControls.GTGrid)fControl).CallKeyDown(new KeyEventArgs(Keys.Control | Keys.V));
         }
 
         /// <summary>
-        /// フォーカスのあるテキストボックス (Mono の SendKeys はフォームの ActiveControl にしかキーを送らない)
+        /// フォーカスのあるコントロール (Mono の SendKeys はフォームの ActiveControl にしかキーを送らない)
         /// </summary>
-        private TextBoxBase FocusedTextBox()
+        private Control FocusedControl()
         {
             Control fControl = this.ActiveControl;
             while (fControl is ContainerControl && ((ContainerControl)fControl).ActiveControl != null)
             {
                 fControl = ((ContainerControl)fControl).ActiveControl;
             }
-            return fControl as TextBoxBase;
+            return fControl;
         }
         #endregion
 

@@ -293,7 +293,7 @@ namespace TelmeRa.Tests
         }
 
         [Fact]
-        public void EnterInAnEditedCellCommitsItAndMovesOn()
+        public void EnterOrTabInAnEditedCellCommitsItAndMovesOn()
         {
             FrmMain form = Ui.Start("btnGT");
             Ui.Run(() =>
@@ -313,12 +313,20 @@ namespace TelmeRa.Tests
                     editor.PreProcessMessage(ref enter);
                 }
                 Assert.Equal(new object[] { "101", "SMITH" }, new[] { grid["colRoomNo", 0].Value, grid["colRoomName", 0].Value });
+
+                // Tab leaves the grid for the next control, as it does from a selected cell.
+                grid.Focus();
+                grid.CurrentCell = grid["colRoomNo", 1];
+                grid.BeginEdit(true);
+                Message tab = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                grid.EditingControl.PreProcessMessage(ref tab);
+                Assert.False(grid.ContainsFocus);
             });
             Ui.Close(form);
         }
 
         [Fact]
-        public void EditMenuCutsAndPastesInTheFocusedTextBox()
+        public void EditMenuCutsAndPastesInTheFocusedTextBoxOrGrid()
         {
             FrmMain form = Ui.Start("btnGT");
             Ui.Run(() =>
@@ -339,6 +347,15 @@ namespace TelmeRa.Tests
                 grid.BeginEdit(true);
                 Ui.ClickMenu(form, "menuPaste");
                 Assert.Equal(code, grid.EditingControl.Text);
+
+                // A cell that is only selected takes the grid's own copy and paste.
+                grid.EndEdit();
+                grid["colRoomName", 1].Value = "SMITH";
+                grid.CurrentCell = grid["colRoomName", 1];
+                Ui.ClickMenu(form, "menuCopy");
+                grid.CurrentCell = grid["colRoomName", 3];
+                Ui.ClickMenu(form, "menuPaste");
+                Assert.Equal("SMITH", grid["colRoomName", 3].Value);
             });
             Ui.Close(form);
         }

@@ -189,9 +189,10 @@ namespace TelmeRa.GUIControls
                 DataGridViewCell cell = GetSelectedStartCell(true);
                 // The whole block is rejected before any cell is written if it would run past the
                 // last row or the last visible column, counting from the anchor's visible
-                // position.
+                // position. Visible columns are counted here because Mono's GetColumnCount(Visible)
+                // returns 0.
                 if (rowCount > this.Rows.Count - cell.RowIndex
-                || maxByteLen > this.Columns.GetColumnCount(DataGridViewElementStates.Visible) - ConvertDispColIndex(cell.ColumnIndex))
+                || maxByteLen > this.Columns.Cast<DataGridViewColumn>().Count(column => column.Visible) - ConvertDispColIndex(cell.ColumnIndex))
                 {
                     string msg = "";
                     if (this.GridType == eGridType.Residence)
@@ -524,6 +525,12 @@ namespace TelmeRa.GUIControls
         {
             if (e.KeyCode == Keys.Tab)
             {
+                // Mono's editing control, unlike .NET's, is a tab stop inside the grid, so the next
+                // control found would be the cell being edited again.
+                if (EditingControl != null)
+                {
+                    EditingControl.TabStop = false;
+                }
                 bool next = true;
                 Control pmove = this;
                 // Shift+Tab moves back from the form's active control instead of from the grid.
