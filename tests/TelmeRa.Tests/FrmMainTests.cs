@@ -359,7 +359,36 @@ namespace TelmeRa.Tests
             });
             Ui.Close(form);
         }
-    
+
+        [Fact]
+        public void TypingInAnEditedCellMarksTheDataEditedAndDropsWhatTheColumnRefuses()
+        {
+            FrmMain form = Ui.Start("btnGT");
+            Ui.Run(() =>
+            {
+                TabControl tabs = Ui.Field<TabControl>(form, "tabWindow");
+                ClickTab(tabs, FrmMain.TAB_ACODE);
+                GTGrid codes = Ui.Field<GTGrid>(Tab<T03_AccessCode>(form, FrmMain.TAB_ACODE), "ghGridAccessCode");
+                codes.Focus();
+                codes.CurrentCell = codes["colAccessCode", 0];
+                codes.BeginEdit(true);
+                Assert.Equal("GTGridTextBoxEditingControl", codes.EditingControl.GetType().Name);
+                GTI.UnitData.EditMode = UnitData.eEditMode.NonEdit;
+                Ui.Type(codes.EditingControl, "4321");
+                Assert.Equal(UnitData.eEditMode.Editting, GTI.UnitData.EditMode);
+                codes.EndEdit();
+
+                ClickTab(tabs, FrmMain.TAB_RESID);
+                GTGrid rooms = ResidentsGrid(form);
+                rooms.Focus();
+                rooms.CurrentCell = rooms["colRoomNo", 0];
+                rooms.BeginEdit(true);
+                Ui.Type(rooms.EditingControl, "1a2");
+                Assert.Equal("12", rooms.EditingControl.Text);
+            });
+            Ui.Close(form);
+        }
+
         [Fact]
         public void LiftRowAndColumnMenusCopyAndPasteValuesThatAreKeptOnLeavingTheTab()
         {

@@ -126,6 +126,16 @@ namespace TelmeRa.Tests
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, at) });
         }
 
+        /// <summary>Types the text into the control as the characters that the keyboard sends.</summary>
+        public static void Type(Control control, string text)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char c in text)
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+            }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();

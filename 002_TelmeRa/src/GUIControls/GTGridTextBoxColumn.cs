@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace TelmeRa.GUIControls
@@ -54,6 +55,17 @@ namespace TelmeRa.GUIControls
             public override Type EditType
             {
                 get { return typeof(GTGridTextBoxEditingControl); }
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue,
+                DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                // Mono's text box cell would put its own editing control, kept in this field, in
+                // place of the grid's GTGridTextBoxEditingControl; .NET has no such field.
+                FieldInfo editingControl = typeof(DataGridViewTextBoxCell).GetField("editingControl",
+                    BindingFlags.Instance | BindingFlags.NonPublic);
+                if (editingControl != null) editingControl.SetValue(this, DataGridView.EditingControl);
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             }
         }
     }
