@@ -722,6 +722,7 @@ namespace TelmeRa
         /// </summary>
         private void menuPaste_Click(object sender, EventArgs e)
         {
+            if (PasteInGTTextBox()) return;
             Control fControl = FocusedControl();
             if (fControl is TextBoxBase) ((TextBoxBase)fControl).Paste();
             if (fControl is GUIControls.GTGrid) ((GUIControls.GTGrid)fControl).CallKeyDown(new KeyEventArgs(Keys.Control | Keys.V));
@@ -738,6 +739,25 @@ namespace TelmeRa
                 fControl = ((ContainerControl)fControl).ActiveControl;
             }
             return fControl;
+        }
+
+        /// <summary>
+        /// GTTextBoxや編集中のセルへは、入力チェックのあるWM_PASTEで貼り付ける (Mono のテキストボックスはWM_PASTEを送らずに貼り付ける)
+        /// </summary>
+        private bool PasteInGTTextBox()
+        {
+            Control fControl = FocusedControl();
+            if (!(fControl is GUIControls.GTTextBox) && !(fControl is GUIControls.GTGridTextBoxEditingControl)) return false;
+            Message paste = Message.Create(fControl.Handle, 0x0302, IntPtr.Zero, IntPtr.Zero);
+            fControl.WindowTarget.OnMessage(ref paste);
+            return true;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Ctrl+V and Shift+Insert, which Mono's text box would otherwise paste itself
+            if ((keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert)) && PasteInGTTextBox()) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 

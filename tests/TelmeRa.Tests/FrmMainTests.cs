@@ -339,6 +339,11 @@ namespace TelmeRa.Tests
                 idCode.SelectAll();
                 Ui.ClickMenu(form, "menuCut");
                 Assert.Equal(new[] { "", code }, new[] { idCode.Text, Clipboard.GetText() });
+                // Only the characters that the box takes are pasted.
+                Clipboard.SetText("AB12");
+                Ui.ClickMenu(form, "menuPaste");
+                Assert.Equal("12", idCode.Text);
+                idCode.Text = code;
 
                 tabs.SelectedTab = tabs.TabPages[FrmMain.TAB_RESID];
                 GTGrid grid = ResidentsGrid(form);
@@ -346,7 +351,7 @@ namespace TelmeRa.Tests
                 grid.CurrentCell = grid["colRoomName", 0];
                 grid.BeginEdit(true);
                 Ui.ClickMenu(form, "menuPaste");
-                Assert.Equal(code, grid.EditingControl.Text);
+                Assert.Equal("AB12", grid.EditingControl.Text);
 
                 // A cell that is only selected takes the grid's own copy and paste.
                 grid.EndEdit();
