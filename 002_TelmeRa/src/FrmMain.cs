@@ -722,8 +722,8 @@ namespace TelmeRa
         /// </summary>
         private void menuPaste_Click(object sender, EventArgs e)
         {
-            if (PasteInGTTextBox()) return;
             Control fControl = FocusedControl();
+            if (PasteInGTTextBox(fControl)) return;
             if (fControl is TextBoxBase) ((TextBoxBase)fControl).Paste();
             if (fControl is GUIControls.GTGrid) ((GUIControls.GTGrid)fControl).CallKeyDown(new KeyEventArgs(Keys.Control | Keys.V));
         }
@@ -744,9 +744,8 @@ namespace TelmeRa
         /// <summary>
         /// GTTextBoxや編集中のセルへは、入力チェックのあるWM_PASTEで貼り付ける (Mono のテキストボックスはWM_PASTEを送らずに貼り付ける)
         /// </summary>
-        private bool PasteInGTTextBox()
+        private bool PasteInGTTextBox(Control fControl)
         {
-            Control fControl = FocusedControl();
             if (!(fControl is GUIControls.GTTextBox) && !(fControl is GUIControls.GTGridTextBoxEditingControl)) return false;
             Message paste = Message.Create(fControl.Handle, 0x0302, IntPtr.Zero, IntPtr.Zero);
             fControl.WindowTarget.OnMessage(ref paste);
@@ -756,7 +755,7 @@ namespace TelmeRa
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Ctrl+V and Shift+Insert, which Mono's text box would otherwise paste itself
-            if ((keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert)) && PasteInGTTextBox()) return true;
+            if ((keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert)) && PasteInGTTextBox(FocusedControl())) return true;
             return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion

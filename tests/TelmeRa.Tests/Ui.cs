@@ -121,19 +121,24 @@ namespace TelmeRa.Tests
         {
             int down = button == MouseButtons.Left ? 0x201 : 0x204;
             IntPtr at = (IntPtr)((point.Y << 16) | point.X);
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), at) });
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, at) });
+            Send(control, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), at);
+            Send(control, down + 1, IntPtr.Zero, at);
         }
 
         /// <summary>Types the text into the control as the characters that the keyboard sends.</summary>
         public static void Type(Control control, string text)
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (char c in text)
             {
-                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+                Send(control, 0x102, (IntPtr)c, IntPtr.Zero);
             }
+        }
+
+        /// <summary>Hands the window message to the control's own WndProc.</summary>
+        private static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam)
+        {
+            Message message = Message.Create(control.Handle, msg, wParam, lParam);
+            control.WindowTarget.OnMessage(ref message);
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
