@@ -590,6 +590,8 @@ namespace TelmeRa
                     }
                     m_Password = dialog.Password;
                 }
+                // A new password step starts unauthenticated, so the unit's code is compared again.
+                m_Auth = false;
             }
             else {
 
@@ -598,6 +600,8 @@ namespace TelmeRa
                 m_Auth = true;
             }
 
+            // A cancel belongs to one transfer and does not carry over to the next.
+            m_IsCancel = false;
             //送信処理開始
             IAsyncResult ar = m_SendProcess.BeginInvoke(sendType, auth, m_SendProcessCallback, null);
 
@@ -1305,11 +1309,10 @@ namespace TelmeRa
                             }
 
                             // Uses the second letter of the enum name to mark which groups were
-                            // received. NS_ gives 'S' rather than 'N', so it matches none of these
-                            // cases; MK_ gives 'K' and ND_ gives 'D'.
+                            // received: NS_ gives 'S', MK_ gives 'K' and ND_ gives 'D'.
                             switch (Enum.GetName(typeof(Packet.eTerminalParam), pack.TerminalParam)[1]) {
-                                case 'N': m_RecvUnitData.RecvImpGT_NS = true; break;
-                                case 'M': m_RecvUnitData.RecvImpGT_MK = true; break;
+                                case 'S': m_RecvUnitData.RecvImpGT_NS = true; break;
+                                case 'K': m_RecvUnitData.RecvImpGT_MK = true; break;
                                 case 'D': m_RecvUnitData.RecvImpGT_NDM = true; break;
                             }
                         }

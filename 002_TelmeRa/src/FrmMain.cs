@@ -240,10 +240,10 @@ namespace TelmeRa
                 }
             }
             tabWindow.ResumeLayout();
-            // When a lift or terminal page was added back, the old index is restored directly.
-            // Otherwise it is restored only when it is still in range, and falls back to the first
-            // tab when fewer pages remain.
-            if (lfHold)
+            // The old index is restored when it is still in range, whether or not a lift or
+            // terminal page was added back, and falls back to the first tab when fewer pages
+            // remain.
+            if (lfHold && iSelected < tabWindow.TabPages.Count)
             {
                 tabWindow.SelectedIndex = iSelected;
             }

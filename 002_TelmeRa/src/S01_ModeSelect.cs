@@ -28,12 +28,12 @@ namespace TelmeRa {
 
         /// <summary>
         /// Drops WM_SYSCOMMAND with SC_CLOSE (Alt+F4 or the system menu), so only a mode button
-        /// closes the form.
+        /// closes the form. The low four bits of the command are the system's own and are masked off.
         /// </summary>
         protected override void WndProc(ref Message m) {
             if (m.Msg == 0x0112) {
                 int wParam = m.WParam.ToInt32();
-                if (wParam == 0xF060) {
+                if ((wParam & 0xFFF0) == 0xF060) {
                     return;
                 }
             }

@@ -209,8 +209,9 @@ namespace TelmeRa
             }
             catch (Exception ex)
             {
-                // Errors are only logged, and validation is not cancelled here.
+                // The error is logged and the grid keeps the focus, as for a code that fails.
                 Log.Write(ex.ToString());
+                e.Cancel = true;
             }
         }
 

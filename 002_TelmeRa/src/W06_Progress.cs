@@ -46,6 +46,10 @@ namespace TelmeRa
             {
                 this.components.Dispose();
             }
+            if (disposing == true)
+            {
+                m_ShownEvent.Close();
+            }
             base.Dispose(disposing);
         }
 

@@ -84,6 +84,8 @@ namespace TelmeRa.Tests
                 settings = settings.Concat(new[] { d.NS_SearchOrder, d.MK_CallEx, d.MK_EmergencyEx, d.MK_ScrollSpeed,
                     d.MK_SearchOrder, d.NDM_Monitor, d.NDM_CallDisp, d.NDM_RoomNoDisp, d.NDM_UnlockTime, d.NDM_SoundLang,
                     d.NDM_Message, d.NDM_ChangeCamera, d.NDM_Brightness, d.NDM_SearchOrder }.Select(v => v.ToString())).ToArray();
+                // Which groups of terminal settings are held (on import: which the unit sent).
+                settings = settings.Concat(new[] { d.RecvImpGT_NS, d.RecvImpGT_MK, d.RecvImpGT_NDM }.Select(v => v.ToString())).ToArray();
             }
             return settings;
         }

@@ -223,9 +223,8 @@ namespace TelmeRa.GUIControls
                 {
 					for (int j = 0; j < inData[i].Length; j++)
 					{
-						// Only one hidden column is skipped per field; two hidden columns in a row
-						// would land on the second.
-						if (Columns[curColIndex].Visible == false)
+						// Hidden columns are skipped, however many lie side by side.
+						while (Columns[curColIndex].Visible == false)
 						{
 							curColIndex++;
 						}
@@ -233,10 +232,11 @@ namespace TelmeRa.GUIControls
 						// Every column reached by a paste must be a GTGridTextBoxColumn or the
 						// cast throws.
 						col = (GTGridTextBoxColumn)this.Columns[curColIndex];
-                        // Read-only columns are skipped without advancing the column index, so the
-                        // next field is tried against the same column again.
+                        // A field that lands on a read-only column is dropped and the next field
+                        // goes to the next column.
                         if (col.ReadOnly)
                         {
+                            curColIndex++;
                             continue;
                         }
                         pasteCellData = inData[i][j];
@@ -646,8 +646,7 @@ namespace TelmeRa.GUIControls
             }
             else
             {
-                // The loop stops before column 0, so column 0 is never a target for moving left.
-                for (int i = curCol - 1; i > 0; i--)
+                for (int i = curCol - 1; i >= 0; i--)
                 {
                     if (this.Rows[curRow].Cells[i].Visible && !this.Rows[curRow].Cells[i].ReadOnly)
                     {

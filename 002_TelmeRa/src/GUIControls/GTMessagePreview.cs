@@ -78,9 +78,10 @@ namespace TelmeRa.GUIControls
             Int32 maxWidth = 0;
             // The width is measured once here with the font at construction time, over character
             // codes 32 to 125.
+            using (Graphics graphics = this.CreateGraphics())
             for (int code = 32; code < 126; code++)
             {
-                maxWidth = (Int32)this.CreateGraphics().MeasureString(((char)code).ToString(), this.Font).Width;
+                maxWidth = (Int32)graphics.MeasureString(((char)code).ToString(), this.Font).Width;
                 if (maxWidth > m_CharMaxWidth)
                 {
                     m_CharMaxWidth = maxWidth;

@@ -19,22 +19,26 @@ namespace TelmeRa.GUIControls
             set
             {
                 // Values are clamped to the range of Texts, so setting an out-of-range index
-                // selects the nearest end instead of failing.
+                // selects the nearest end instead of failing. With no Texts the index is 0 and the
+                // text is left alone.
                 if (value < 0)
                 {
                     m_index = 0;
                 }
                 else if (value > Texts.Length - 1)
                 {
-                    m_index = Texts.Length - 1;
+                    m_index = System.Math.Max(Texts.Length - 1, 0);
                 }
                 else
                 {
                     m_index = value;
                 }
-                // Setting SortIndex always refreshes the button text, which is why reassigning it
+                // Setting SortIndex refreshes the button text from Texts, which is why reassigning it
                 // to itself after a language change updates the label.
-                this.Text = Texts[m_index];
+                if (Texts.Length > 0)
+                {
+                    this.Text = Texts[m_index];
+                }
             }
         }
 
