@@ -501,12 +501,20 @@ namespace CommLib
             while (true)
             {
                 // 返事があるまで待つ
-                if (!m_PacketReceiveEvent.WaitOne(waitTime, false))
+                // One signal can stand for several queued packets, so a queued packet is taken
+                // without waiting.
+                if (m_RecvPacketQ.Count == 0 && !m_PacketReceiveEvent.WaitOne(waitTime, false))
                 {
                     //コマンド受信タイムアウト
                     WriteLog(string.Format("Receive command timeout. command:{0} timeout:{1}",
                         sendPack.Cmd, sendPack.Timeout));
                     break;
+                }
+
+                // A signal left from a packet already taken: wait again.
+                if (m_RecvPacketQ.Count == 0)
+                {
+                    continue;
                 }
 
                 //指定された受信待ちコマンドの確認
@@ -526,6 +534,8 @@ namespace CommLib
 
                 //待ち時間を減らす、そうしないと、待っている間にどんどん時間が経過してしまう。
                 waitTime = waitTime - (int)(DateTime.Now - start).TotalMilliseconds;
+                // The next reduction counts only the time from here.
+                start = DateTime.Now;
                 // WaitOne throws on a negative timeout other than -1, so the value is clamped; 0
                 // then just polls once.
                 if (waitTime < 0) waitTime = 0; //マイナスタイムアウトは禁止。
@@ -693,6 +703,8 @@ namespace CommLib
                 catch (Exception ex)
                 {
                     WriteLog(ex.ToString());
+                    // A port that cannot be reopened is tried again after a pause, not at once.
+                    Thread.Sleep(DATA_WAIT_TIME);
                 }
             }
         }
@@ -859,6 +871,10 @@ namespace CommLib
         public void Dispose()
         {
             Close();
+            m_MutexForSend.Close();
+            m_GetResponseEvent.Close();
+            m_RxDReceiveEvent.Close();
+            m_PacketReceiveEvent.Close();
         }
         #endregion
     }

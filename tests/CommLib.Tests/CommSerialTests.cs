@@ -82,11 +82,25 @@ namespace CommLib.Tests
         }
 
         [Fact]
-        public void BckTimesOutOnGt()
+        public void BckTimesOutOnGtAndAReplyBehindAnotherPacketIsStillTaken()
         {
             using (Unit unit = new Unit("GT"))
             {
                 Assert.Equal(Packet.eRes.Timeout, unit.Request(new PackBCK()));
+
+                // A reply that comes in behind an unrelated packet is still taken. Both go into the
+                // unit's end of the line just before the request, ahead of the unit's ACK.
+                Thread.Sleep(100);
+                using (FileStream line = new FileStream("/tmp/unit-stub/unit-tty", FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    foreach (string reply in new[] { Packet.EOK, Packet.BCX })
+                    {
+                        byte[] frame = Packet.CreateRawPacket(reply, "");
+                        line.Write(frame, 0, frame.Length);
+                    }
+                }
+                Assert.Equal(Packet.eRes.OK, unit.Port.SendPacket(new PackBCK(), false));
+                Assert.IsType<PackBCX>(unit.Port.GetReceiveData());
             }
         }
 
