@@ -124,7 +124,7 @@ namespace CommLib
 
                 lock (m_ObjLock)
                 {
-                    ret = (m_Response == Packet.ACK) ? true : false;
+                    ret = (m_Response == Packet.ACK);
                     m_Response = 0;
                 }
 
@@ -231,7 +231,7 @@ namespace CommLib
         /// Used when SendPacket is called with isBcx true, so such a send may take up to 25 ACK
         /// waits of 500 ms each, about 12.5 s.
         /// </summary>
-        private const int RETRY_MAX_COUNT2 = 25; //リトライ回数(列車位置送信)
+        private const int RETRY_MAX_COUNT_BCX = 25; //リトライ回数(列車位置送信)
         private const int DATA_WAIT_TIME = 500; //ACK/NAK及びデータ受信のタイムアウトms
         protected const int WAIT_END_CLR = 10000;  //案内終了時のタイムアウトms(通常の最大は、500msだが、ダブルドアのモード変更の場合、最大4秒程度かかることもあるため。)
         protected const int WAIT_END_RSW = 20000; //モード変更時のタイムアウト(ダブルドア･･･)
@@ -361,11 +361,8 @@ namespace CommLib
         /// <param name="ack"></param>
         public void SendResponse(bool ack)
         {
-            byte[] data;
             byte[] buff = { (ack) ? Packet.ACK : Packet.NAK };
-
-            data = buff;
-            WriteComm(data);
+            WriteComm(buff);
         }
 
         /// <summary>
@@ -379,11 +376,11 @@ namespace CommLib
         /// </returns>
         public Packet.eRes SendPacket(Packet packet, bool isBcx)
         {
-            bool bResend = false;
+            bool bAcked = false;
 
             // Each try costs up to 500 ms of ACK wait, so 5 tries fail after about 2.5 s with no
             // answer.
-            int retryCnt = (isBcx) ? RETRY_MAX_COUNT2 : RETRY_MAX_COUNT; //送信リトライ回数
+            int retryCnt = (isBcx) ? RETRY_MAX_COUNT_BCX : RETRY_MAX_COUNT; //送信リトライ回数
 
             for (int iRetry = 0; iRetry < retryCnt; iRetry++)
             {
@@ -401,15 +398,15 @@ namespace CommLib
                 WriteComm(Packet.CreateRawPacket(packet.Cmd, packet.Data));
 
                 //ENDはレスポンスを返さないので、レスポンス待ちをしない
-                if (packet.Cmd.Equals("END"))
+                if (packet.Cmd.Equals(Packet.END))
                 {
                     return Packet.eRes.OK;
                 }
 
                 ///////////////////////// Response受信処理 /////////////////////////////
                 //ACK.NAK受信を待つ。
-                bResend = GetResponse();
-                if (bResend)
+                bAcked = GetResponse();
+                if (bAcked)
                 {
                     break; // 送信を終了する。
                 }
@@ -417,7 +414,7 @@ namespace CommLib
 
             //リトライオーバー時
             //BCCエラーや、ACK/NAK受信までのタイムアウトなど
-            if (!bResend)
+            if (!bAcked)
             {
                 //無応答でした。
                 return Packet.eRes.NG; //返事なしです
@@ -451,12 +448,9 @@ namespace CommLib
         /// <returns>ACKならTrue、NAKならFalseを返す。</returns>
         private bool GetResponse()
         {
-            int timeout;
-
-            timeout = DATA_WAIT_TIME; //ACK/NAKのタイムアウトを500msとする。
-
             //Responseを待っている間にThreadで受信処理が行われる。
-            if (!m_GetResponseEvent.WaitOne(timeout, false))
+            //ACK/NAKのタイムアウトを500msとする。
+            if (!m_GetResponseEvent.WaitOne(DATA_WAIT_TIME, false))
             {
                 //Response(ACK/NAK)受信タイムアウト
                 WriteLog("ACK/NAK Receive Timeout.");
@@ -483,7 +477,7 @@ namespace CommLib
 
             // The 20 s wait replaces Timeout only on the first call in a run, because the
             // double-door mode change can take far longer than usual.
-            if (sendPack.Cmd.Equals("RSW") || sendPack.Cmd.Equals("RW2"))
+            if (sendPack.Cmd.Equals(Packet.RSW) || sendPack.Cmd.Equals(Packet.RW2))
             {
                 //ダブルドア等のモード変更はすぐに終わらないので、時間を変更する必要がある。(2012/08/29 実機にて1.65sec)
                 //ダブルロックの解除に10秒以上かかる場合がある。
@@ -603,12 +597,12 @@ namespace CommLib
                 }
                 else
                 {
-                    strWrite = Packet.ToHexArrayStrting(packet);
+                    strWrite = Packet.ToHexArrayString(packet);
                 }
             }
             else
             {
-                strWrite = Packet.ToHexArrayStrting(packet);
+                strWrite = Packet.ToHexArrayString(packet);
             }
             WriteLog("<SEND> " + strWrite);
         }
@@ -769,13 +763,13 @@ namespace CommLib
 
                     // The BCC is computed over STX through ETX, then appended so the logged and
                     // parsed frame runs STX to BCC.
-                    byte calclatedBCC = Packet.CalcBCC(buffer);
+                    byte calculatedBCC = Packet.CalcBCC(buffer);
                     Array.Resize<byte>(ref buffer, buffer.Length + 1); //終端にBCCを追加
                     buffer[buffer.Length - 1] = bData;
 
-                    if (bData == calclatedBCC)
+                    if (bData == calculatedBCC)
                     {
-                        WriteLog("<RECV> " + Packet.ToHexArrayStrting(buffer));
+                        WriteLog("<RECV> " + Packet.ToHexArrayString(buffer));
                         // The ACK goes out before the packet is queued, so a NAKed frame never
                         // reaches the queue.
                         SendResponse(true);
@@ -784,8 +778,8 @@ namespace CommLib
                     else
                     {
                         WriteLog(string.Format("BCC Error. Packet:{0} Correct:{1}",
-                            Packet.ToHexArrayStrting(buffer),
-                            calclatedBCC.ToString("X2")));
+                            Packet.ToHexArrayString(buffer),
+                            calculatedBCC.ToString("X2")));
                         SendResponse(false);
                     }
                 }

@@ -210,7 +210,7 @@ namespace CommLib
             return bcc;
         }
 
-        public static string ToHexArrayStrting(byte[] data)
+        public static string ToHexArrayString(byte[] data)
         {
             return string.Join(" ", data.Select(b => b.ToString("X2")));
         }
