@@ -34,7 +34,7 @@ namespace TelmeRa
             this.radFigure5 = new System.Windows.Forms.RadioButton();
             this.radFigure4 = new System.Windows.Forms.RadioButton();
             this.ghGridAccessCode = new TelmeRa.GUIControls.GTGrid();
-            this.gtGtidHeader = new TelmeRa.GUIControls.GTGtidHeader();
+            this.gtGridHeader = new TelmeRa.GUIControls.GTGridHeader();
             this.grpFigure.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ghGridAccessCode)).BeginInit();
             this.SuspendLayout();
@@ -118,19 +118,19 @@ namespace TelmeRa
             this.ghGridAccessCode.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.ghGridAccessCode_CellValidating);
             this.ghGridAccessCode.Validating += new System.ComponentModel.CancelEventHandler(this.ghGridAccessCode_Validating);
             // 
-            // gtGtidHeader
+            // gtGridHeader
             // 
-            this.gtGtidHeader.Location = new System.Drawing.Point(23, 45);
-            this.gtGtidHeader.Margin = new System.Windows.Forms.Padding(0);
-            this.gtGtidHeader.Name = "gtGtidHeader";
-            this.gtGtidHeader.Size = new System.Drawing.Size(191, 24);
-            this.gtGtidHeader.TabIndex = 3;
-            this.gtGtidHeader.TabStop = false;
+            this.gtGridHeader.Location = new System.Drawing.Point(23, 45);
+            this.gtGridHeader.Margin = new System.Windows.Forms.Padding(0);
+            this.gtGridHeader.Name = "gtGridHeader";
+            this.gtGridHeader.Size = new System.Drawing.Size(191, 24);
+            this.gtGridHeader.TabIndex = 3;
+            this.gtGridHeader.TabStop = false;
             // 
             // T03_AccessCode
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.Controls.Add(this.gtGtidHeader);
+            this.Controls.Add(this.gtGridHeader);
             this.Controls.Add(this.ghGridAccessCode);
             this.Controls.Add(this.grpFigure);
             this.Controls.Add(this.lblTitle);
@@ -153,6 +153,6 @@ namespace TelmeRa
         private System.Windows.Forms.RadioButton radFigure4;
         private System.Windows.Forms.RadioButton radFigure6;
         private TelmeRa.GUIControls.GTGrid ghGridAccessCode;
-        private TelmeRa.GUIControls.GTGtidHeader gtGtidHeader;
+        private TelmeRa.GUIControls.GTGridHeader gtGridHeader;
     }
 }

@@ -52,16 +52,16 @@ namespace TelmeRa
             ghGridAccessCode.ColumnHeadersHeight = 24;
 
             // 目次ヘッダ
-            gtGtidHeader.Width = 191;
-            gtGtidHeader.Height = ghGridAccessCode.ColumnHeadersHeight;
+            gtGridHeader.Width = 191;
+            gtGridHeader.Height = ghGridAccessCode.ColumnHeadersHeight;
             // The offset of one pixel places the header inside the grid's border, over the
             // built-in column header.
-            gtGtidHeader.Location = new Point(ghGridAccessCode.Location.X + 1, ghGridAccessCode.Location.Y + 1);
+            gtGridHeader.Location = new Point(ghGridAccessCode.Location.X + 1, ghGridAccessCode.Location.Y + 1);
 
             // 目次ヘッダを追加
-            gtGtidHeader.Headers.Add(COL_ID, new GTGtidHeader.ClsHeader("",
+            gtGridHeader.Headers.Add(COL_ID, new GTGridHeader.ClsHeader("",
                 COL_WIDTH_ID, true, Color.FromKnownColor(KnownColor.Control)));
-            gtGtidHeader.Headers.Add(COL_ACCESSCODE, new GTGtidHeader.ClsHeader("",
+            gtGridHeader.Headers.Add(COL_ACCESSCODE, new GTGridHeader.ClsHeader("",
                 COL_WIDTH_ACCESSCODE, true, Color.FromKnownColor(KnownColor.Control)));
 
             // IDカラム
@@ -228,8 +228,8 @@ namespace TelmeRa
             grpFigure.Text = GTI.LangFile.ACCESSCODE_FIGURE;
 
             // ヘッダ
-            gtGtidHeader.Headers[COL_ACCESSCODE].Text = GTI.LangFile.ACCESSCODE_HEADER;
-            gtGtidHeader.Refresh();
+            gtGridHeader.Headers[COL_ACCESSCODE].Text = GTI.LangFile.ACCESSCODE_HEADER;
+            gtGridHeader.Refresh();
         }
 
         /// <summary>
@@ -464,8 +464,8 @@ namespace TelmeRa
                 int add = 20;
 
                 //Gridの表示を調整
-                gtGtidHeader.Headers[COL_ID].Width = COL_WIDTH_ID + add;
-                gtGtidHeader.Width = gtGtidHeader.Headers[COL_ID].Width + gtGtidHeader.Headers[COL_ACCESSCODE].Width;
+                gtGridHeader.Headers[COL_ID].Width = COL_WIDTH_ID + add;
+                gtGridHeader.Width = gtGridHeader.Headers[COL_ID].Width + gtGridHeader.Headers[COL_ACCESSCODE].Width;
                 ghGridAccessCode.Columns[COL_ID].Width = COL_WIDTH_ID + add;
             }
         }

@@ -9,17 +9,17 @@ namespace TelmeRa.GUIControls
     /// <summary>
     /// GT/GH general.panel headers
     /// </summary>
-    public class GTGtidHeader : System.Windows.Forms.UserControl
+    public class GTGridHeader : System.Windows.Forms.UserControl
     {
         /// <summary>
-        /// Designer components - GTGtidHeader
+        /// Designer components - GTGridHeader
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// GTGtidHeader constructor.
+        /// GTGridHeader constructor.
         /// </summary>
-        public GTGtidHeader()
+        public GTGridHeader()
         {
             this.InitializeComponent();
 
@@ -29,12 +29,12 @@ namespace TelmeRa.GUIControls
         }
 
         /// <summary>
-        /// Buffer - GTGtidHeader
+        /// Buffer - GTGridHeader
         /// </summary>
         public Dictionary<string, ClsHeader> Headers;
 
         /// <summary>
-        /// ClsHeader [GTGtidHeader]
+        /// ClsHeader [GTGridHeader]
         /// </summary>
         public class ClsHeader
         {
@@ -141,7 +141,7 @@ namespace TelmeRa.GUIControls
         #region IComponent
 
         /// <summary>
-        /// Release - GTGtidHeader
+        /// Release - GTGridHeader
         /// </summary>
         /// <param name="disposing">[true]-Release managed resources, [false]-Unmanaged only</param>
         protected override void Dispose(bool disposing)
@@ -154,19 +154,19 @@ namespace TelmeRa.GUIControls
         }
 
         /// <summary>
-        /// Component initialization method - GTGtidHeader
+        /// Component initialization method - GTGridHeader
         /// </summary>
         private void InitializeComponent()
         {
             this.SuspendLayout();
             //
-            // GTGtidHeader
+            // GTGridHeader
             //
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Margin = new System.Windows.Forms.Padding(0);
-            this.Name = "GTGtidHeader";
+            this.Name = "GTGridHeader";
             this.Size = new System.Drawing.Size(150, 24);
-            this.Paint += new PaintEventHandler(this.GTGtidHeader_Paint);
+            this.Paint += new PaintEventHandler(this.GTGridHeader_Paint);
             this.ResumeLayout(false);
         }
 
@@ -175,11 +175,11 @@ namespace TelmeRa.GUIControls
         #region Button
 
         /// <summary>
-        /// Draw - GTGtidHeader
+        /// Draw - GTGridHeader
         /// </summary>
         /// <param name="sender">Event source</param>
         /// <param name="e">Event data</param>
-        private void GTGtidHeader_Paint(object sender, PaintEventArgs e)
+        private void GTGridHeader_Paint(object sender, PaintEventArgs e)
         {
             using (Brush bb = new SolidBrush(Color.FromArgb(185, 180, 140)))
             {
@@ -259,7 +259,7 @@ namespace TelmeRa.GUIControls
         }
 
         /// <summary>
-        /// Get string draw point - GTGtidHeader
+        /// Get string draw point - GTGridHeader
         /// </summary>
         /// <param name="g">Graphics</param>
         /// <param name="r">Rectangle</param>
@@ -275,7 +275,7 @@ namespace TelmeRa.GUIControls
         }
 
         /// <summary>
-        /// Get brightness change color - GTGtidHeader
+        /// Get brightness change color - GTGridHeader
         /// </summary>
         /// <param name="baseColor">Base color</param>
         /// <param name="bright">Brightness value[-255-255]</param>
@@ -288,7 +288,7 @@ namespace TelmeRa.GUIControls
         }
 
         /// <summary>
-        /// Get safe color value - GTGtidHeader
+        /// Get safe color value - GTGridHeader
         /// </summary>
         /// <param name="iColor">RGB value</param>
         /// <returns>safe rgb value</returns>
