@@ -41,7 +41,7 @@ namespace TelmeRa
         private CommSerial m_COM;
 
         /// <summary>ProgressDialog</summary>
-        private W06_Progress m_ProgDialig;
+        private W06_Progress m_ProgDialog;
 
         /// <summary>リンクするか</summary>
         private bool m_Link;
@@ -162,12 +162,12 @@ namespace TelmeRa
             m_IsCancel = false;
             m_ImageBytes = new byte[0];
 
-            m_ProgDialig = new W06_Progress();
+            m_ProgDialog = new W06_Progress();
 
             // Send starts this with BeginInvoke so the transfer runs on a pool thread while the UI
             // thread blocks in the progress dialog; EndInvoke in Send collects the eSendRes.
-            m_SendProcess = new SendProcessDelegate(SendContorl);
-            // Runs on the worker thread once SendContorl has returned; it closes the progress
+            m_SendProcess = new SendProcessDelegate(SendControl);
+            // Runs on the worker thread once SendControl has returned; it closes the progress
             // dialog, which lets Send leave ShowDialog and call EndInvoke.
             m_SendProcessCallback = new AsyncCallback(SendProcessCallback);
 
@@ -211,8 +211,8 @@ namespace TelmeRa
         {
             Close();
 
-            if (m_ProgDialig != null && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Dispose();
+            if (m_ProgDialog != null && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Dispose();
             }
 
             // After Dispose the image buffer is null, so SendImage must be given a new array
@@ -253,13 +253,13 @@ namespace TelmeRa
         /// <summary>
         /// エレベータ情報を確認する
         /// </summary>
-        public bool ComfirmConnect()
+        public bool ConfirmConnect()
         {
-            Log.Write("start ComfirmConnect ------------------------------>");
+            Log.Write("start ConfirmConnect ------------------------------>");
             // No password dialog for the elevator check. Send then marks the session as
             // authenticated, so a manager-code reply is stored rather than compared.
             bool result = Send(eSendType.ConfirmConnect, false, false);
-            Log.Write("end   ComfirmConnect <------------------------------");
+            Log.Write("end   ConfirmConnect <------------------------------");
             return result;
         }
 
@@ -368,19 +368,19 @@ namespace TelmeRa
                     queue.Enqueue(new PackKNW(GTI.UnitData.AccessCodeFigure));
                 }
                 //暗証番号
-                string[] acceseCode = GTI.UnitData.AccessCode;
+                string[] accessCode = GTI.UnitData.AccessCode;
                 if (m_Unit == eUnit.GH_Unit) {
-                    for (int i = 0; i < acceseCode.Length; i++) {
+                    for (int i = 0; i < accessCode.Length; i++) {
                         // Empty or null slots are skipped, but the slot number i + 1 is kept. For
                         // example, codes at indexes 0 and 2 go out as numbers 1 and 3.
-                        if (string.IsNullOrEmpty(acceseCode[i])) { continue; }
-                        queue.Enqueue(new PackKPW(i + 1, acceseCode[i]));
+                        if (string.IsNullOrEmpty(accessCode[i])) { continue; }
+                        queue.Enqueue(new PackKPW(i + 1, accessCode[i]));
                     }
                 }
                 else {
-                    for (int i = 0; i < acceseCode.Length; i++) {
-                        if (string.IsNullOrEmpty(acceseCode[i])) { continue; }
-                        queue.Enqueue(new PackKW2(i + 1, acceseCode[i]));
+                    for (int i = 0; i < accessCode.Length; i++) {
+                        if (string.IsNullOrEmpty(accessCode[i])) { continue; }
+                        queue.Enqueue(new PackKW2(i + 1, accessCode[i]));
                     }
                 }
 
@@ -393,7 +393,7 @@ namespace TelmeRa
                     queue.Enqueue(new PackRWS());
                     // Residences are sent in room-number order. The export flag link and each
                     // entry's own Link are passed on with every record.
-                    residenceArray = GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo);
+                    residenceArray = GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomNo);
                     foreach (ResidenceInfo info in residenceArray) {
                         queue.Enqueue(new PackRSW(CommonFunc.ConvertSpecialChar(info.RoomNo, false),
                                                   CommonFunc.ConvertSpecialChar(info.RoomName, false),
@@ -405,7 +405,7 @@ namespace TelmeRa
                 }
                 else {
                     queue.Enqueue(new PackWS2());
-                    residenceArray = GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo);
+                    residenceArray = GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomNo);
                     foreach (ResidenceInfo info in residenceArray) {
                         queue.Enqueue(new PackRW2(CommonFunc.ConvertSpecialChar(info.RoomNo, false),
                                                   CommonFunc.ConvertSpecialChar(info.RoomName, false),
@@ -419,7 +419,7 @@ namespace TelmeRa
                 if (m_Unit == eUnit.GT_Unit) {
 
                     //ゲートウェイ端末設定
-                    T09_TerminalSetting term = (T09_TerminalSetting)GTI.MainForm.GetTabWindow("tab_TerminalSetting");
+                    T09_TerminalSetting term = (T09_TerminalSetting)GTI.MainForm.GetTabWindow(FrmMain.TAB_TERMI);
 
                     if (term.IsChecked_GTNS) {
                         queue.Enqueue(new PackSTW(Packet.eTerminalParam.NS_SearchOrder, GTI.UnitData.NS_SearchOrder));
@@ -483,7 +483,7 @@ namespace TelmeRa
                 }
 
                 //暗証番号
-                string[] acceseCode = GTI.UnitData.AccessCode;
+                string[] accessCode = GTI.UnitData.AccessCode;
                 if (m_Unit == eUnit.GH_Unit) {
                     // KPS and PS2 each return a burst of access-code replies. SendPacket reads up
                     // to 20 (KPS) or 500 (PS2) of them.
@@ -608,7 +608,7 @@ namespace TelmeRa
             //プログレスダイアログ表示
             //  コールバックメソッドで処理される場合と、
             //  キャンセルボタンが押された場合にダイアログクローズ
-            if (m_ProgDialig.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
+            if (m_ProgDialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
                 m_IsCancel = true;
             }
 
@@ -646,7 +646,7 @@ namespace TelmeRa
                     }
                     else if (sendType == eSendType.ConfirmConnect) {
 
-                        ((T07_Lift1)GTI.MainForm.GetTabWindow("tab_List1")).
+                        ((T07_Lift1)GTI.MainForm.GetTabWindow(FrmMain.TAB_LIFT1)).
                             SetConnectState(m_RecvUnitData.ElevatorConnectState);
                     }
 
@@ -696,7 +696,7 @@ namespace TelmeRa
             // goes away.
             Thread.Sleep(500);
             ProgressDialogClose();
-            // SendContorl's finally block has already closed the port; Close does nothing when
+            // SendControl's finally block has already closed the port; Close does nothing when
             // m_COM is null, so this second call is harmless.
             Close();
         }
@@ -705,7 +705,7 @@ namespace TelmeRa
         /// 通信制御処理
         /// </summary>
         /// <returns>false : 送信失敗</returns>
-        private eSendRes SendContorl(eSendType type, bool auth)
+        private eSendRes SendControl(eSendType type, bool auth)
         {
             try {
                 eSendRes sendResult = eSendRes.NG;
@@ -714,7 +714,7 @@ namespace TelmeRa
                 Open();
 
                 //プログレスダイアログの表示を待つ
-                if (!m_ProgDialig.ShownEvent.WaitOne(10000, false)) {
+                if (!m_ProgDialog.ShownEvent.WaitOne(10000, false)) {
                     throw new Exception("Progress dialog shown timeout error.");
                 }
 
@@ -812,7 +812,7 @@ namespace TelmeRa
                     //それ以外は直ちにキャンセル
                     else {
                         // Other transfers stop at once on cancel. END is not sent, and
-                        // SendContorl's finally block closes the port.
+                        // SendControl's finally block closes the port.
                         result = eSendRes.Cancel;
                         break;
                     }
@@ -1480,9 +1480,9 @@ namespace TelmeRa
         {
             // Every progress helper does nothing until the dialog's handle exists or after it is
             // disposed. Each one marshals to the UI thread with a blocking Invoke.
-            if (m_ProgDialig != null && m_ProgDialig.IsHandleCreated && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Invoke((System.Windows.Forms.MethodInvoker)delegate {
-                    m_ProgDialig.ShowDialog();
+            if (m_ProgDialog != null && m_ProgDialog.IsHandleCreated && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Invoke((System.Windows.Forms.MethodInvoker)delegate {
+                    m_ProgDialog.ShowDialog();
                 });
             }
         }
@@ -1492,9 +1492,9 @@ namespace TelmeRa
         /// </summary>
         private void ProgressDialogVisibleChange(bool visible)
         {
-            if (m_ProgDialig != null && m_ProgDialig.IsHandleCreated && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Invoke((System.Windows.Forms.MethodInvoker)delegate {
-                    m_ProgDialig.Visible = visible;
+            if (m_ProgDialog != null && m_ProgDialog.IsHandleCreated && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Invoke((System.Windows.Forms.MethodInvoker)delegate {
+                    m_ProgDialog.Visible = visible;
                 });
             }
         }
@@ -1503,9 +1503,9 @@ namespace TelmeRa
         /// </summary>
         private void ProgressDialogClose()
         {
-            if (m_ProgDialig != null && m_ProgDialig.IsHandleCreated && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Invoke((System.Windows.Forms.MethodInvoker)delegate {
-                    m_ProgDialig.Close();
+            if (m_ProgDialog != null && m_ProgDialog.IsHandleCreated && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Invoke((System.Windows.Forms.MethodInvoker)delegate {
+                    m_ProgDialog.Close();
                 });
             }
         }
@@ -1515,9 +1515,9 @@ namespace TelmeRa
         /// </summary>
         private void ProgressCountup(int count)
         {
-            if (m_ProgDialig != null && m_ProgDialig.IsHandleCreated && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Invoke((System.Windows.Forms.MethodInvoker)delegate {
-                    m_ProgDialig.CountUp(count);
+            if (m_ProgDialog != null && m_ProgDialog.IsHandleCreated && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Invoke((System.Windows.Forms.MethodInvoker)delegate {
+                    m_ProgDialog.CountUp(count);
                 });
             }
         }
@@ -1527,9 +1527,9 @@ namespace TelmeRa
         /// </summary>
         private void ProgressCancelButtonVisible(bool visible)
         {
-            if (m_ProgDialig != null && m_ProgDialig.IsHandleCreated && !m_ProgDialig.IsDisposed) {
-                m_ProgDialig.Invoke((System.Windows.Forms.MethodInvoker)delegate {
-                    m_ProgDialig.IsShowCancelButton = visible;
+            if (m_ProgDialog != null && m_ProgDialog.IsHandleCreated && !m_ProgDialog.IsDisposed) {
+                m_ProgDialog.Invoke((System.Windows.Forms.MethodInvoker)delegate {
+                    m_ProgDialog.IsShowCancelButton = visible;
                 });
             }
         }

@@ -18,7 +18,7 @@ namespace TelmeRa
         public const string TAB_RESID = "tab_Residence";
         public const string TAB_TIMER = "tab_Timer";
         public const string TAB_MESGE = "tab_Message";
-        public const string TAB_LIFT1 = "tab_List1";
+        public const string TAB_LIFT1 = "tab_Lift1";
         public const string TAB_LIFT2 = "tab_Lift2";
         public const string TAB_TERMI = "tab_TerminalSetting";
         #endregion
@@ -214,7 +214,7 @@ namespace TelmeRa
             tabWindow.SuspendLayout();
             // Under Mono, clearing the pages while one of them holds the focus fails, so the focus
             // goes to the tab control first.
-            ResetFucus();
+            ResetFocus();
             tabWindow.TabPages.Clear();
             foreach (TabPage page in m_TabPages.Values)
             {
@@ -584,7 +584,7 @@ namespace TelmeRa
 
                     // 居住者データ入れ替え
                     List<ResidenceInfo> resList = new List<ResidenceInfo>();
-                    ResidenceInfo[] residenceInfo = GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo);
+                    ResidenceInfo[] residenceInfo = GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomNo);
                     // Residents come sorted by room number, so comparing with the previous room
                     // number keeps only the first entry of each room and drops the rest.
                     string befRoomNo = "";
@@ -649,7 +649,7 @@ namespace TelmeRa
         {
             // Each entry's ID becomes its position in room-name order plus one, e.g. the third
             // name alphabetically gets ID 3, and the sorted array replaces the stored one.
-            ResidenceInfo[] resSort = GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomName);
+            ResidenceInfo[] resSort = GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomName);
             for (int i = 0; i < resSort.Length; i++)
             {
                 resSort[i].ID = i + 1;
@@ -801,7 +801,7 @@ namespace TelmeRa
             {
                 // The lift view is enabled when lift is already on or when at least one resident
                 // exists.
-                ResidenceInfo[] residenceInfo = GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo);
+                ResidenceInfo[] residenceInfo = GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomNo);
                 if (residenceInfo.Length > 0)
                 {
                     menuLiftSetting.Enabled = true;
@@ -1299,7 +1299,7 @@ namespace TelmeRa
 
         #endregion
 
-        public void ResetFucus() { tabWindow.Focus(); }
+        public void ResetFocus() { tabWindow.Focus(); }
 
         #endregion
 

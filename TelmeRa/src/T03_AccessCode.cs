@@ -205,7 +205,7 @@ namespace TelmeRa
                 ghGridAccessCode.CurrentCell = ghGridAccessCode[COL_ACCESSCODE, 0];
 
                 // 入力の反映のため、フォーカスを一度はずす
-                GTI.MainForm.ResetFucus();
+                GTI.MainForm.ResetFocus();
             }
             catch (Exception ex)
             {

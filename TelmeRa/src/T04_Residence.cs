@@ -99,7 +99,7 @@ namespace TelmeRa
 			ghGridResidence.Columns.Add(new GTGridTextBoxColumn(COL_ROOMNO, "", 100,
 				DataGridViewContentAlignment.MiddleLeft, false, eInputType.RoomNo, 6));
 			ghGridResidence.Columns.Add(new GTGridTextBoxColumn(COL_ROOMNAME, "", 260,
-				DataGridViewContentAlignment.MiddleLeft, false, eInputType.RoomName, UnitData.ELEVATER_MAX));
+				DataGridViewContentAlignment.MiddleLeft, false, eInputType.RoomName, UnitData.ELEVATOR_MAX));
 			for (int i = 1; i <= LINK_NUM; i++)
 			{
 				ghGridResidence.Columns.Add(new GTGridTextBoxColumn(string.Format(COL_LINK, i), i.ToString(), 60,
@@ -129,10 +129,10 @@ namespace TelmeRa
 		{
 			// 呼出名称の最大文字数はモードで変わる(CheckResidenceと同じ)
 			((GTGridTextBoxColumn)ghGridResidence.Columns[COL_ROOMNAME]).MaxByteLen =
-				(GTI.UnitData.Mode == UnitData.eMode.GH) ? UnitData.ELEVATER_MAX : 32;
+				(GTI.UnitData.Mode == UnitData.eMode.GH) ? UnitData.ELEVATOR_MAX : 32;
 
 			Clear();
-			foreach (ResidenceInfo info in GTI.UnitData.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo))
+			foreach (ResidenceInfo info in GTI.UnitData.GetResidenceData(ResidenceComparer.eSortItem.RoomNo))
 			{
 				// 行は呼出ボタン番号(ID)順に並んでいる
 				DataGridViewRow row = ghGridResidence.Rows[info.ID - 1];

@@ -170,7 +170,7 @@ namespace TelmeRa
             {
                 using (Comm oComm = new Comm())
                 {
-                    if (oComm.ComfirmConnect() == true)
+                    if (oComm.ConfirmConnect() == true)
                     {
                     }
                 }

@@ -49,20 +49,20 @@ namespace TelmeRa
             {
                 Clear();
 
-                TelmeRa.Common.ResidenceInfo[] RegidenceInfoList 
-                    = GTI.UnitData.GetRegidenceData(Common.ResidenceComparer.eSortItem.RoomNo);
+                TelmeRa.Common.ResidenceInfo[] ResidenceInfoList 
+                    = GTI.UnitData.GetResidenceData(Common.ResidenceComparer.eSortItem.RoomNo);
 
-                for(int DataGtidRowIndex = 0; DataGtidRowIndex < RegidenceInfoList.Length; DataGtidRowIndex++ )
+                for(int DataRowIndex = 0; DataRowIndex < ResidenceInfoList.Length; DataRowIndex++ )
                 {
                     // Residence IDs are 1-based call button numbers, so ID 1 lands on row 0; this
                     // relies on Clear having just restored the unsorted 1..500 order.
-                    int DispRowIndex = RegidenceInfoList[DataGtidRowIndex].ID-1;
+                    int DispRowIndex = ResidenceInfoList[DataRowIndex].ID-1;
                     // 呼出ボタン番号
-                    ghLc.ghGridLcRelay["colCallButton", DispRowIndex].Value = RegidenceInfoList[DataGtidRowIndex].ID;
+                    ghLc.ghGridLcRelay["colCallButton", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].ID;
                     // 部屋番号
-                    ghLc.ghGridLcRelay["colRoomNo", DispRowIndex].Value = RegidenceInfoList[DataGtidRowIndex].RoomNo;
+                    ghLc.ghGridLcRelay["colRoomNo", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomNo;
                     // 名前
-                    ghLc.ghGridLcRelay["colRoomName", DispRowIndex].Value = RegidenceInfoList[DataGtidRowIndex].RoomName;
+                    ghLc.ghGridLcRelay["colRoomName", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomName;
                 }
                 // エレベーター情報
                 TelmeRa.Common.ResidenceElevatorInfo[] lcOutputList = GTI.UnitData.LcOutput;
@@ -207,7 +207,7 @@ namespace TelmeRa
         {
             // Leaving the grid writes every row back to unit data before focus is reset.
             SetUnitData();
-            GTI.MainForm.ResetFucus();
+            GTI.MainForm.ResetFocus();
         }
 
         public override void DispWindow()
@@ -245,20 +245,20 @@ namespace TelmeRa
                 for (int i = 0; i < 16; i++)
                 {
                     string colName = string.Format("colID{0}", i + 1);
-                    object wkCelData = row.Cells[colName].Value;
-                    if (wkCelData == null) {
-                        wkCelData = "";
+                    object wkCellData = row.Cells[colName].Value;
+                    if (wkCellData == null) {
+                        wkCellData = "";
                     }
 
                     int 出力 = 0;
                     // An empty or null cell is stored as output 0.
-                    if (string.IsNullOrEmpty(wkCelData.ToString()))
+                    if (string.IsNullOrEmpty(wkCellData.ToString()))
                     {
                         出力 = 0;
                     }
                     else
                     {
-                        出力 = int.Parse(wkCelData.ToString());
+                        出力 = int.Parse(wkCellData.ToString());
                     }
                     GTI.UnitData.LcOutput[CallSpotNo - 1].ElevatorInfo[i] = 出力;
                 }

@@ -165,7 +165,7 @@ namespace TelmeRa
 			}
 
 			lines.Add(GTI.LangFile.TAB_REGINFO);
-			foreach (ResidenceInfo ri in data.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo))
+			foreach (ResidenceInfo ri in data.GetResidenceData(ResidenceComparer.eSortItem.RoomNo))
 			{
 				string line = string.Format("  {0,3}  {1,-6}  {2,-32}", ri.ID, ri.RoomNo, ri.RoomName);
 				foreach (string link in ri.Link ?? new string[0])

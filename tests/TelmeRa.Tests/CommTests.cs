@@ -77,7 +77,7 @@ namespace TelmeRa.Tests
                 d.ScrollSpeed.ToString(), d.DispMessage, d.AccessCodeFigure.ToString(),
                 string.Join(",", d.AccessCode.Select(c => c ?? "")), d.Link.ToString(),
             };
-            settings = settings.Concat(d.GetRegidenceData(ResidenceComparer.eSortItem.RoomNo)
+            settings = settings.Concat(d.GetResidenceData(ResidenceComparer.eSortItem.RoomNo)
                 .Select(r => string.Join(",", r.ID, r.RoomNo, r.RoomName, string.Join("/", r.Link)))).ToArray();
             if (d.Mode == UnitData.eMode.GT)
             {

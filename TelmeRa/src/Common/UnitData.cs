@@ -27,7 +27,7 @@ namespace TelmeRa.Common
         /// The tab separates columns and, at the start of a line, marks a continuation of the
         /// previous key's data.
         /// </summary>
-        const char SEPARATER = '\t';
+        const char SEPARATOR = '\t';
 
         /// <summary>
         /// GT codes are saved in lines of ACCESSCODE_MAX_GH, so ACCESSCODE_MAX_GT must stay a
@@ -36,7 +36,7 @@ namespace TelmeRa.Common
         public const int ACCESSCODE_MAX_GH = 20;
         public const int ACCESSCODE_MAX_GT = 500;
         public const int RESIDENCE_MAX = 500;
-        public const int ELEVATER_MAX = 16;
+        public const int ELEVATOR_MAX = 16;
         public const string NEW_FILENAME = "newfile.ghn";
 
         #endregion const
@@ -732,9 +732,9 @@ namespace TelmeRa.Common
                     {
                         if (Mode == eMode.GH)
                         {
-                            // GH call names are capped at ELEVATER_MAX (16) characters, and GT
+                            // GH call names are capped at ELEVATOR_MAX (16) characters, and GT
                             // names at 32.
-                            if (ri.RoomName.Length > UnitData.ELEVATER_MAX)
+                            if (ri.RoomName.Length > UnitData.ELEVATOR_MAX)
                             {
                                 return false;
                             }
@@ -1088,9 +1088,9 @@ namespace TelmeRa.Common
         {
             try
             {
-                // At most ELEVATER_MAX (16) entries are allowed, and null entries are skipped.
+                // At most ELEVATOR_MAX (16) entries are allowed, and null entries are skipped.
                 // Connect and ContactType must be 0 or 1, and ActionTime must be from 1 to 600.
-                if (value.Length > UnitData.ELEVATER_MAX)
+                if (value.Length > UnitData.ELEVATOR_MAX)
                 {
                     return false;
                 }
@@ -1157,7 +1157,7 @@ namespace TelmeRa.Common
                     }
 
                     // Each row holds up to 16 outputs, each from 0 to ACCESSCODE_MAX_GH (20).
-                    if (ri.ElevatorInfo.Length > UnitData.ELEVATER_MAX)
+                    if (ri.ElevatorInfo.Length > UnitData.ELEVATOR_MAX)
                     {
                         return false;
                     }
@@ -1417,14 +1417,14 @@ namespace TelmeRa.Common
             }
 
             Lift = false;
-            Elevator = new ElevatorInfo[UnitData.ELEVATER_MAX];
+            Elevator = new ElevatorInfo[UnitData.ELEVATOR_MAX];
             for (int i = 0; i < m_Elevator.Length; i++)
             {
                 Elevator[i] = new ElevatorInfo(i + 1, i == 0 ? 1 : 0 , 0, 1);
             }
 
 
-            ElevatorConnectState = new bool[UnitData.ELEVATER_MAX];
+            ElevatorConnectState = new bool[UnitData.ELEVATOR_MAX];
             for (int i = 0; i < m_ElevatorConnectState.Length; i++)
             {
                 ElevatorConnectState[i] = false;
@@ -1436,7 +1436,7 @@ namespace TelmeRa.Common
             {
                 // Rows get IDs 1 to 500, each with 16 outputs set to zero. This matches the 1 to
                 // RESIDENCE_MAX range that CheckResidenceElevator requires.
-                LcOutput[i] = new ResidenceElevatorInfo(i + 1, new int[ELEVATER_MAX]);
+                LcOutput[i] = new ResidenceElevatorInfo(i + 1, new int[ELEVATOR_MAX]);
             }
 
             NS_SearchOrder = 0;
@@ -1485,7 +1485,7 @@ namespace TelmeRa.Common
                     while (!sr.EndOfStream)
                     {
                         string line = sr.ReadLine();
-                        string[] item = line.Split(SEPARATER);
+                        string[] item = line.Split(SEPARATOR);
                         // Only the first MODE line counts, because the loop stops there. A value
                         // other than 0 or 1 throws before any other setting is read.
                         if (item[0].CompareTo("MODE") == 0)
@@ -1526,7 +1526,7 @@ namespace TelmeRa.Common
                     while (!sr.EndOfStream)
                     {
                         string line = sr.ReadLine();
-                        string[] item = line.Split(SEPARATER);
+                        string[] item = line.Split(SEPARATOR);
 
                         // Lines with an empty first column are continuation lines not claimed by
                         // an array or table key, so they are skipped.
@@ -1657,7 +1657,7 @@ namespace TelmeRa.Common
 
                                     // Elevators are numbered from 1 in the order of their rows.
                                     int no = 1;
-                                    string[][] val = GetTableData(sr, item, ELEVATER_MAX);
+                                    string[][] val = GetTableData(sr, item, ELEVATOR_MAX);
 
                                     for (int i = 0; i < val.Length; i++)
                                     {
@@ -1811,9 +1811,9 @@ namespace TelmeRa.Common
             }
 
             //以下の行が続き行ならば末尾に追加する
-            while (!sr.EndOfStream && Convert.ToChar(sr.Peek()) == SEPARATER)
+            while (!sr.EndOfStream && Convert.ToChar(sr.Peek()) == SEPARATOR)
             {
-                string[] line = sr.ReadLine().Split(SEPARATER);
+                string[] line = sr.ReadLine().Split(SEPARATOR);
                 for (int i = 1; i < line.Length; i++)
                 {
                     lineValArray[idx++] = line[i];
@@ -1842,9 +1842,9 @@ namespace TelmeRa.Common
             // The key column is dropped. A key line with no values gives a row of length 0.
             lineValTable[idx++] = line;
 
-            while (!sr.EndOfStream && Convert.ToChar(sr.Peek()) == SEPARATER)
+            while (!sr.EndOfStream && Convert.ToChar(sr.Peek()) == SEPARATOR)
             {
-                string[] items = sr.ReadLine().Split(SEPARATER);
+                string[] items = sr.ReadLine().Split(SEPARATOR);
 
                 //先頭の\tを削除したデータを配列に格納
                 string[] val = new string[items.Length - 1];
@@ -1929,7 +1929,7 @@ namespace TelmeRa.Common
                 // Only entries with a room number are saved, sorted by room number. Empty slots
                 // are dropped and come back as empty entries on load, so 3 filled slots out of 500
                 // give 3 lines.
-                ResidenceInfo[] values = GetRegidenceData(ResidenceComparer.eSortItem.RoomNo);
+                ResidenceInfo[] values = GetResidenceData(ResidenceComparer.eSortItem.RoomNo);
                 if (values.Length == 0)
                 {
                     // Passing null as the whole params array writes the key alone, so the loader
@@ -2071,7 +2071,7 @@ namespace TelmeRa.Common
         /// ソートした宛名テーブルデータ取得処理
         /// </summary>
         /// <returns></returns>
-        public ResidenceInfo[] GetRegidenceData(ResidenceComparer.eSortItem sortItem)
+        public ResidenceInfo[] GetResidenceData(ResidenceComparer.eSortItem sortItem)
         {
             List<ResidenceInfo> regList = new List<ResidenceInfo>();
             // Every entry of Residence must be non-null here, and entries without a room number

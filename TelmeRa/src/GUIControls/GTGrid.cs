@@ -129,7 +129,7 @@ namespace TelmeRa.GUIControls
         {
             try
             {
-                SetClipBoradData();
+                SetClipboardData();
 
                 // Unlike Delete, cut clears hidden editable cells in the selection too.
                 foreach (DataGridViewCell cell in this.SelectedCells)
@@ -153,7 +153,7 @@ namespace TelmeRa.GUIControls
         {
             try
             {
-                SetClipBoradData();
+                SetClipboardData();
             }
             catch (Exception ex)
             {
@@ -344,7 +344,7 @@ namespace TelmeRa.GUIControls
         /// <summary>
         /// クリップボードに値をセットする
         /// </summary>
-        private void SetClipBoradData()
+        private void SetClipboardData()
         {
             // GetClipboardContent gives the selection as tab and newline separated text; carriage
             // returns are stripped before splitting.
