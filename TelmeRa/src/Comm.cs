@@ -870,13 +870,13 @@ namespace TelmeRa
         {
             // Only a BCX unit gets true here. The flag is passed straight to
             // CommSerial.SendPacket.
-            bool del = (m_Unit == eUnit.BCX ? true : false);
+            bool isBcx = (m_Unit == eUnit.BCX);
 
             eSendRes result = eSendRes.NG;
             int rcvCnt = 0;
             Packet rcvPack = null;
 
-            Packet.eRes res = m_COM.SendPacket((Packet)sendPack, del);
+            Packet.eRes res = m_COM.SendPacket((Packet)sendPack, isBcx);
             Log.Write(string.Format("Send[{0}] Result:{1}", sendPack.Cmd, res));
 
             if (res == Packet.eRes.OK) {

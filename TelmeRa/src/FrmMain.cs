@@ -207,7 +207,7 @@ namespace TelmeRa
         /// </summary>
         private void ChangeTabVisible()
         {
-            bool lfHold = false;
+            bool optionalPageAdded = false;
             // The old index is remembered because clearing and re-adding pages resets the
             // selection.
             int iSelected = tabWindow.SelectedIndex;
@@ -223,7 +223,7 @@ namespace TelmeRa
                     if (menuLiftSetting.Checked)
                     {
                         tabWindow.TabPages.Add(page);
-                        lfHold = true;
+                        optionalPageAdded = true;
                     }
                 }
                 else if (page.Name.Equals(TAB_TERMI))
@@ -231,7 +231,7 @@ namespace TelmeRa
                     if (menuTerminalSetting.Checked)
                     {
                         tabWindow.TabPages.Add(page);
-                        lfHold = true;
+                        optionalPageAdded = true;
                     }
                 }
                 else
@@ -243,7 +243,7 @@ namespace TelmeRa
             // The old index is restored when it is still in range, whether or not a lift or
             // terminal page was added back, and falls back to the first tab when fewer pages
             // remain.
-            if (lfHold && iSelected < tabWindow.TabPages.Count)
+            if (optionalPageAdded && iSelected < tabWindow.TabPages.Count)
             {
                 tabWindow.SelectedIndex = iSelected;
             }
@@ -1072,29 +1072,28 @@ namespace TelmeRa
         {
             // Port names are sorted so the menu order is stable; the designer items COM1..COM7 are
             // replaced by the ports found on this machine.
-            List<string> Lcom = new List<string>();
+            List<string> portNames = new List<string>();
             // 漏れなく設定メニューを登録するために、一度検索する。
             foreach (string s in SerialPort.GetPortNames())
             {
-                Lcom.Add(s);
+                portNames.Add(s);
             }
-            Lcom.Sort();
+            portNames.Sort();
             menuCOM.DropDownItems.Clear();
-            for (int i = 0; i < Lcom.Count; i++)
+            for (int i = 0; i < portNames.Count; i++)
             {
-                menuCOM.DropDownItems.Add(Lcom[i]);
+                menuCOM.DropDownItems.Add(portNames[i]);
                 menuCOM.DropDownItems[i].Click += new EventHandler(this.menuCOM_Click);
             }
 
-            // Despite its name, hasNoItem is true once the saved port has been found in the list.
-            bool hasNoItem = false;
+            bool portFound = false;
             string comName = GTI.UnitData.ComName;
             foreach (ToolStripMenuItem menuItem in menuCOM.DropDownItems)
             {
                 if (comName.Equals(menuItem.Text))
                 {
                     menuItem.Checked = true;
-                    hasNoItem = true;
+                    portFound = true;
                     // Reselecting the saved port also writes it to the system ini again.
                     menuCOM_Click(menuItem, EventArgs.Empty);
                 }
@@ -1104,7 +1103,7 @@ namespace TelmeRa
                 }
             }
             // COMポートの検索が確かになかった場合、最初のポートを設定する。
-            if (!hasNoItem && menuCOM.DropDownItems.Count > 0)
+            if (!portFound && menuCOM.DropDownItems.Count > 0)
             {
                 ((ToolStripMenuItem)menuCOM.DropDownItems[0]).Checked = true;
                 menuCOM_Click(menuCOM.DropDownItems[0], EventArgs.Empty);

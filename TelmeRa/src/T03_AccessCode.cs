@@ -388,9 +388,9 @@ namespace TelmeRa
         /// <summary>
         /// 暗証番号チェック
         /// </summary>
-        /// <param name="checkDigit"></param>
+        /// <param name="trimSpaces"></param>
         /// <returns></returns>
-        public bool CheckAllAccessCode(bool checkDigit)
+        public bool CheckAllAccessCode(bool trimSpaces)
         {
             object val;
             int len;
@@ -405,7 +405,7 @@ namespace TelmeRa
                 }
 
                 //空白削除のときは、前後の空白削除してから判定
-                if (checkDigit == true)
+                if (trimSpaces)
                 {
                     len = val.ToString().Trim().Length;
                 }
@@ -457,7 +457,7 @@ namespace TelmeRa
 
         private void T03_AccessCode_Load(object sender, EventArgs e)
         {
-            if (CommonFunc.getDpi(this) > 1.5)
+            if (CommonFunc.GetDpiScale(this) > 1.5)
             {
                 // On high DPI the ID column is widened by 20 pixels, and the header width is
                 // recomputed so it still spans both columns.

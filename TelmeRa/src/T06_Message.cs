@@ -209,7 +209,7 @@ namespace TelmeRa
 		{
 			// Above 1.5 times the base DPI the designer height is too small for the scaled font,
 			// so the box is enlarged to 200.
-			if (CommonFunc.getDpi(this) > 1.5)
+			if (CommonFunc.GetDpiScale(this) > 1.5)
 				txtMessage.Height = 200;
 		}
 

@@ -317,9 +317,9 @@ namespace TelmeRa
 							throw new Exception("Error [Different Mode].");
 						}
 					}
-					catch (Exception eoe)
+					catch (Exception ex)
 					{
-						Log.Write(eoe.ToString());
+						Log.Write(ex.ToString());
 						W09_Error.Show(GTI.LangFile.FILE_INVALIDERR);
 						// Everything is cleared and disabled here, because m_SelectUnitData no
 						// longer holds the earlier valid file.
@@ -427,9 +427,9 @@ namespace TelmeRa
 				DialogResult = DialogResult.OK;
 				this.Close();
 			}
-			catch (Exception eoe)
+			catch (Exception ex)
 			{
-				Log.Write(eoe.ToString());
+				Log.Write(ex.ToString());
 				W09_Error.Show(GTI.LangFile.FILE_INVALIDERR);
 				// The dialog stays open after the restore, so another file or selection can be
 				// tried.

@@ -2010,11 +2010,11 @@ namespace TelmeRa.Common
             // flattened to one column per element, so WriteLine(sw, "LCOUTPUT", 3, new int[] { 1,
             // 0 }) writes "LCOUTPUT\t3\t1\t0". An empty key gives a line that starts with a tab,
             // which the loader treats as continuing the previous key.
-            string sendData = key;
+            string lineText = key;
 
             if (value == null)
             {
-                sw.WriteLine(sendData);
+                sw.WriteLine(lineText);
                 return;
             }
             else
@@ -2033,20 +2033,20 @@ namespace TelmeRa.Common
 
                     if (!value[i].GetType().IsArray)
                     {
-                        sendData += '\t'.ToString();
-                        sendData += value[i].ToString();
+                        lineText += '\t'.ToString();
+                        lineText += value[i].ToString();
                     }
                     else
                     {
                         array = (Array)value[i];
                         foreach (object val in array)
                         {
-                            sendData += '\t'.ToString();
-                            sendData += val.ToString();
+                            lineText += '\t'.ToString();
+                            lineText += val.ToString();
                         }
                     }
                 }
-                sw.WriteLine(sendData);
+                sw.WriteLine(lineText);
             }
         }
 
@@ -2258,15 +2258,15 @@ namespace TelmeRa.Common
         {
             // Links are checked per entry: they are sorted, each is checked for form, and a repeat
             // within one entry is rejected. The same link in two different entries is allowed
-            // because temp1 is reset for each entry. A parse failure is caught and reported as
+            // because prevLink is reset for each entry. A parse failure is caught and reported as
             // false.
             List<string> workLinkArray = new List<string>();
 
             try
             {
-                string temp1 = "";
-                string temp2 = "";
-                int StartLinkRoomCount = 0;
+                string prevLink = "";
+                string dispLink = "";
+                int linkNo = 0;
 
                 foreach (ResidenceInfo ri in value)
                 {
@@ -2292,35 +2292,35 @@ namespace TelmeRa.Common
                     workLinkArray.Sort();
 
                     // After sorting, equal links sit together, so comparing each with the previous
-                    // one (temp1) finds repeats.
-                    temp1 = "";
+                    // one (prevLink) finds repeats.
+                    prevLink = "";
                     foreach (string val in workLinkArray)
                     {
                         if (!string.IsNullOrEmpty(val))
                         {
                             //スタートリンク番号取得（ダミーを削除する）
-                            temp2 = CommonFunc.ConvertLinkData(val, true);
+                            dispLink = CommonFunc.ConvertLinkData(val, true);
 
                             //ＧＴＳ系:
                             //  判定ルール：「指定CHが異所間通話ｼｽﾃﾑCH(1または2)か?」判定
-                            if (temp2[0] == 'C')
+                            if (dispLink[0] == 'C')
                             {
                                 // A link starting with 'C' must be three characters: 'C', then A,
                                 // B or S, then 1 or 2, as in "CA1" or "CS2".
-                                if (temp2.Length != 3)
+                                if (dispLink.Length != 3)
                                 {
                                     return false;
                                 }
 
-                                if (temp2[1] != 'A' && temp2[1] != 'B' && temp2[1] != 'S')
+                                if (dispLink[1] != 'A' && dispLink[1] != 'B' && dispLink[1] != 'S')
                                 {
                                     return false;
                                 }
 
                                 //異所間系回線
-                                StartLinkRoomCount = int.Parse(temp2.Substring(2)); //int型に変換
-                                if (StartLinkRoomCount != 1 &&
-                                    StartLinkRoomCount != 2)
+                                linkNo = int.Parse(dispLink.Substring(2)); //int型に変換
+                                if (linkNo != 1 &&
+                                    linkNo != 2)
                                 {
                                     return false;
                                 }
@@ -2331,14 +2331,14 @@ namespace TelmeRa.Common
                                 // Any other link needs at least two characters, and the part after
                                 // the first character must parse to a number from 1 to
                                 // RESIDENCE_MAX. A part of 12 passes, while 0 or 501 fails.
-                                if (temp2.Length < 2)
+                                if (dispLink.Length < 2)
                                 {
                                     return false;
                                 }
 
                                 //スタートリンクの値を数値に変換して範囲をチェックする
-                                StartLinkRoomCount = int.Parse(temp2.Substring(1));
-                                if (StartLinkRoomCount < 1 || StartLinkRoomCount > RESIDENCE_MAX)
+                                linkNo = int.Parse(dispLink.Substring(1));
+                                if (linkNo < 1 || linkNo > RESIDENCE_MAX)
                                 {
                                     return false;
                                 }
@@ -2347,12 +2347,12 @@ namespace TelmeRa.Common
                         }
 
                         //連結リンク情報に重複がないかチェックする
-                        if (!(temp1.Equals("")) && temp1.Equals(val))
+                        if (!(prevLink.Equals("")) && prevLink.Equals(val))
                         {
                             return false;
                         }
 
-                        temp1 = val;
+                        prevLink = val;
                     }
                 }
 

@@ -160,7 +160,7 @@ namespace TelmeRa.GUIControls
             string strPasteText = System.Windows.Forms.Clipboard.GetText();
 
             bool bConfirm = false;
-            string PasteText = string.Empty;
+            string strAcceptedText = string.Empty;
 
             // 新しい文字列の取得と、文字のエラーチェック
             foreach (char c in strPasteText)
@@ -201,7 +201,7 @@ namespace TelmeRa.GUIControls
                 }
                 else
                 {
-                    PasteText += c.ToString();
+                    strAcceptedText += c.ToString();
                 }
             }
 
@@ -210,7 +210,7 @@ namespace TelmeRa.GUIControls
 
             // The selection is replaced by the filtered paste text, not by the raw clipboard text.
             string newstr = text.Remove(sp, sl);
-            newstr = newstr.Insert(sp, PasteText);
+            newstr = newstr.Insert(sp, strAcceptedText);
 
             // The selection is cleared before Text is assigned, so the caret position set below is
             // applied on its own.
@@ -245,7 +245,7 @@ namespace TelmeRa.GUIControls
             {
                 control.Text = newstr;
                 // The caret is placed just after the inserted characters.
-                sp += PasteText.Length;
+                sp += strAcceptedText.Length;
             }
 
             control.SelectionStart = sp;
@@ -469,7 +469,7 @@ namespace TelmeRa.GUIControls
         /// </summary>
         /// <param name="ctrl">クライアントコンポーネント</param>
         /// <returns>倍率：96dpiを基準。標準であれば1f。1.5倍設定なら1.5f</returns>
-        public static float getDpi( Control ctrl )
+        public static float GetDpiScale( Control ctrl )
         {
             // プライマリモニタの物理ピクセルを取得。
             System.Drawing.Rectangle clientRectangle = Screen.PrimaryScreen.Bounds;

@@ -168,16 +168,15 @@ namespace TelmeRa.GUIControls
         {
             try
             {
-                int maxByteLen = 0;
+                int maxFieldCount = 0;
                 int rowCount = 0;
                 string[][] inData = GetPasteData();
 
-                // maxByteLen here holds the widest clipboard row's field count, not a byte length.
                 rowCount = inData.Length;
                 for (int i = 0; i < inData.Length; i++)
                 {
-                    if (inData[i].Length > maxByteLen) {
-                        maxByteLen = inData[i].Length;
+                    if (inData[i].Length > maxFieldCount) {
+                        maxFieldCount = inData[i].Length;
                     }
                 }
                 if (rowCount == 0)
@@ -192,7 +191,7 @@ namespace TelmeRa.GUIControls
                 // position. Visible columns are counted here because Mono's GetColumnCount(Visible)
                 // returns 0.
                 if (rowCount > this.Rows.Count - cell.RowIndex
-                || maxByteLen > this.Columns.Cast<DataGridViewColumn>().Count(column => column.Visible) - ConvertDispColIndex(cell.ColumnIndex))
+                || maxFieldCount > this.Columns.Cast<DataGridViewColumn>().Count(column => column.Visible) - ConvertDispColIndex(cell.ColumnIndex))
                 {
                     string msg = "";
                     if (this.GridType == eGridType.Residence)
@@ -349,12 +348,12 @@ namespace TelmeRa.GUIControls
             // GetClipboardContent gives the selection as tab and newline separated text; carriage
             // returns are stripped before splitting.
             string outdata = this.GetClipboardContent().GetText().Replace("\r", "");
-            string[] iti = outdata.Split('\n');
-            string[][] inData = new string[iti.Length][];   // データが入る
+            string[] lines = outdata.Split('\n');
+            string[][] inData = new string[lines.Length][];   // データが入る
             int maxLength = 0;
             for (int i = 0; i < inData.Length; i++)
             {
-                inData[i] = iti[i].Split('\t');
+                inData[i] = lines[i].Split('\t');
                 if (inData[i].Length > maxLength)
                 {
                     maxLength = inData[i].Length;
@@ -449,17 +448,17 @@ namespace TelmeRa.GUIControls
         private string[][] GetPasteData()
         {
             string outdata = Clipboard.GetText().Replace("\r", "");
-            string[] iti = outdata.Split(new char[] {'\n'});
+            string[] lines = outdata.Split(new char[] {'\n'});
             // A trailing newline would leave an empty last line, which is dropped so it is not
             // pasted as an extra row.
-            if (string.IsNullOrEmpty(iti[iti.Length - 1]))
+            if (string.IsNullOrEmpty(lines[lines.Length - 1]))
             {
-                Array.Resize<string>(ref iti, iti.Length - 1);
+                Array.Resize<string>(ref lines, lines.Length - 1);
             }
-            string[][] inData = new string[iti.Length][];
+            string[][] inData = new string[lines.Length][];
             for (int i = 0; i < inData.Length; i++)
             {
-                inData[i] = iti[i].Split(new char[] { '\t' });
+                inData[i] = lines[i].Split(new char[] { '\t' });
             }
             return inData;
         }
@@ -532,14 +531,14 @@ namespace TelmeRa.GUIControls
                     EditingControl.TabStop = false;
                 }
                 bool next = true;
-                Control pmove = this;
+                Control startControl = this;
                 // Shift+Tab moves back from the form's active control instead of from the grid.
                 if ((e.Modifiers & Keys.Shift) == Keys.Shift)
                 {
                     next = false;
-                    pmove = FindForm().ActiveControl;
+                    startControl = FindForm().ActiveControl;
                 }
-                this.TopLevelControl.SelectNextControl(pmove, next, true, true, true);
+                this.TopLevelControl.SelectNextControl(startControl, next, true, true, true);
                 return true;
             }
             else if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
@@ -572,16 +571,16 @@ namespace TelmeRa.GUIControls
                 {
                     return true;
                 }
-                bool bCanMoveUp = false;
+                bool bCanMoveUpDown = false;
                 if (e.KeyCode == Keys.Down)
                 {
-                    bCanMoveUp = CanMoveUpDownFocus(false);
+                    bCanMoveUpDown = CanMoveUpDownFocus(false);
                 }
                 else
                 {
-                    bCanMoveUp = CanMoveUpDownFocus(true);
+                    bCanMoveUpDown = CanMoveUpDownFocus(true);
                 }
-                if (!bCanMoveUp)
+                if (!bCanMoveUpDown)
                 {
                     return true;
                 }

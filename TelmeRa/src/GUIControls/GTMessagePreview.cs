@@ -75,16 +75,16 @@ namespace TelmeRa.GUIControls
             m_messageAlign = HorizontalAlignment.Left;
 
             //最大文字幅を計算する
-            Int32 maxWidth = 0;
+            Int32 charWidth = 0;
             // The width is measured once here with the font at construction time, over character
             // codes 32 to 125.
             using (Graphics graphics = this.CreateGraphics())
             for (int code = 32; code < 126; code++)
             {
-                maxWidth = (Int32)graphics.MeasureString(((char)code).ToString(), this.Font).Width;
-                if (maxWidth > m_CharMaxWidth)
+                charWidth = (Int32)graphics.MeasureString(((char)code).ToString(), this.Font).Width;
+                if (charWidth > m_CharMaxWidth)
                 {
-                    m_CharMaxWidth = maxWidth;
+                    m_CharMaxWidth = charWidth;
                 }
             }
             // The cell width is rounded down to an even number and then narrowed by 2, e.g. 19
@@ -226,8 +226,8 @@ namespace TelmeRa.GUIControls
         private PointF GetTextDrawPoint(Graphics g)
         {
             // The Fixed3D border needs the text pushed down 5 px.
-            Single SetFontPixelTop = (BorderStyle == BorderStyle.Fixed3D) ? 5.0f : 0.0f;
-            PointF point = new PointF(0.0f, SetFontPixelTop);
+            Single textTop = (BorderStyle == BorderStyle.Fixed3D) ? 5.0f : 0.0f;
+            PointF point = new PointF(0.0f, textTop);
             switch (this.MessageAlign)
             {
                 case HorizontalAlignment.Left:
