@@ -225,7 +225,7 @@ namespace TelmeRa
             cmbCallDisp.Items[2] = GTI.LangFile.CMB_CALLDISP_Z3;
             cmbCallDisp.Items[3] = GTI.LangFile.CMB_CALLDISP_W3;
         }
-        #region IT09_TerminalSetting ƒƒ“ƒo
+        #region 基底クラスメソッドの実装
 
         /// <summary>
         /// Refresh the Data
