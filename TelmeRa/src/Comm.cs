@@ -458,9 +458,9 @@ namespace TelmeRa
                 //リレーコントローラ接続確認
                 queue.Enqueue(new PackMAR());
                 //部屋番号
-                for (int i = 0; i < 500; i++) { queue.Enqueue(new PackRER(i + 1)); }
+                for (int i = 0; i < UnitData.RESIDENCE_MAX; i++) { queue.Enqueue(new PackRER(i + 1)); }
                 //エレベータとの接続状態
-                for (int i = 0; i < 16; i++) { queue.Enqueue(new PackELR(i + 1)); }
+                for (int i = 0; i < UnitData.ELEVATOR_MAX; i++) { queue.Enqueue(new PackELR(i + 1)); }
                 //一括読み取り
                 queue.Enqueue(new PackECR());
             }
@@ -1161,7 +1161,7 @@ namespace TelmeRa
                     // Stops after 500 records, on the first reply that is not a residence record,
                     // or when nothing arrives within WAIT_TIME. That first other reply is left in
                     // rcvPack for the MER check below.
-                    while (rcvCnt < 500) {
+                    while (rcvCnt < UnitData.RESIDENCE_MAX) {
                         if (m_COM.IsReceiveDataExist()) {
                             rcvPack = m_COM.GetReceiveData();
                         }
@@ -1208,10 +1208,10 @@ namespace TelmeRa
                     rcvCnt = 0;
                     int maxPack = 1;
                     if (sendPack.Cmd.Equals("KPS")) {
-                        maxPack = 20;
+                        maxPack = UnitData.ACCESSCODE_MAX_GH;
                     }
                     else if (sendPack.Cmd.Equals("PS2")) {
-                        maxPack = 500;
+                        maxPack = UnitData.ACCESSCODE_MAX_GT;
                     }
                     // maxPack limits how many replies are read: 20 codes for KPS, 500 for PS2.
                     while (rcvCnt < maxPack) {

@@ -389,7 +389,7 @@ namespace TelmeRa
 
                 // newfile.ghn is also the name menuOpen checks to decide whether a file has been
                 // saved yet.
-                SetWindowTitle("newfile.ghn");
+                SetWindowTitle(UnitData.NEW_FILENAME);
                 menuLiftSetting.Checked = false;
 
                 // 画面表示更新
@@ -414,7 +414,7 @@ namespace TelmeRa
             }
 
             // 未編集ならダイアログ表示
-            if (GTI.UnitData.GetSaveFileName().Equals("newfile.ghn") && GTI.UnitData.EditMode != UnitData.eEditMode.Editting)
+            if (GTI.UnitData.GetSaveFileName().Equals(UnitData.NEW_FILENAME) && GTI.UnitData.EditMode != UnitData.eEditMode.Editting)
             {
                 // メッセージを表示しないで読み込み
             }
@@ -546,7 +546,7 @@ namespace TelmeRa
 
                     // GH to GT widens the access code array to 500 entries, copying existing codes
                     // by index and leaving the rest null; codes beyond 500 would be dropped.
-                    string[] accessCodeNew = new string[500];
+                    string[] accessCodeNew = new string[UnitData.ACCESSCODE_MAX_GT];
                     for (int i = 0; i < accessCodeNew.Length; i++)
                     {
                         if (i < GTI.UnitData.AccessCode.Length)
@@ -564,7 +564,7 @@ namespace TelmeRa
                     // GT to GH keeps only the first 20 access codes; Array.Copy throws if the
                     // current array holds fewer than 20, and the catch then restores the cloned
                     // backup.
-                    string[] accessCode = new string[20];
+                    string[] accessCode = new string[UnitData.ACCESSCODE_MAX_GH];
                     Array.Copy(GTI.UnitData.AccessCode, 0, accessCode, 0, accessCode.Length);
                     for (int i = 0; i < accessCode.Length; i++)
                     {
@@ -607,7 +607,7 @@ namespace TelmeRa
                     }
                     // The residence array is padded to exactly 500 entries with empty
                     // ResidenceInfo objects; rooms beyond 500 distinct numbers are dropped.
-                    ResidenceInfo[] residenceInfoNew = new ResidenceInfo[500];
+                    ResidenceInfo[] residenceInfoNew = new ResidenceInfo[UnitData.RESIDENCE_MAX];
                     for (int i = 0; i < residenceInfoNew.Length; i++)
                     {
                         if (i < resList.Count)
@@ -747,7 +747,7 @@ namespace TelmeRa
         private bool PasteInGTTextBox(Control fControl)
         {
             if (!(fControl is GUIControls.GTTextBox) && !(fControl is GUIControls.GTGridTextBoxEditingControl)) return false;
-            Message paste = Message.Create(fControl.Handle, 0x0302, IntPtr.Zero, IntPtr.Zero);
+            Message paste = Message.Create(fControl.Handle, GUIControls.CommonFunc.WM_PASTE, IntPtr.Zero, IntPtr.Zero);
             fControl.WindowTarget.OnMessage(ref paste);
             return true;
         }

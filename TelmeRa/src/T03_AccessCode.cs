@@ -271,7 +271,7 @@ namespace TelmeRa
                 grpFigure.Enabled = true;
 
                 // GTモードでは500件まで登録できる
-                ghGridAccessCode.RowCount = 500;
+                ghGridAccessCode.RowCount = UnitData.ACCESSCODE_MAX_GT;
             }
             else
             {
@@ -279,7 +279,7 @@ namespace TelmeRa
                 grpFigure.Enabled = false;
 
                 // G1モードは20件まで登録できる
-                ghGridAccessCode.RowCount = 20;
+                ghGridAccessCode.RowCount = UnitData.ACCESSCODE_MAX_GH;
             }
 
             // 現在選択行を最上行にする
@@ -355,8 +355,7 @@ namespace TelmeRa
                 // A shorter accepted value keeps the held value's tail, e.g. held "123456" and
                 // accepted "9876" give "987656". This is the counterpart to the cutting in
                 // radFigure_Changed, which shortens only the display.
-                string newVal = value + val.ToString().Remove(0, valLen);
-                ghGridAccessCode[COL_ACCESSCODE_INNERVAL, rowIndex].Value = newVal;
+                ghGridAccessCode[COL_ACCESSCODE_INNERVAL, rowIndex].Value = value + val.ToString().Remove(0, valLen);
             }
             else
             {
@@ -449,8 +448,7 @@ namespace TelmeRa
                 // The hidden held column is saved and not the displayed one, so full-length codes
                 // survive a shorter display. Rows past AccessCode.Length are never saved, and an
                 // empty row saves string.Empty.
-                object val = ghGridAccessCode[COL_ACCESSCODE_INNERVAL, i].Value;
-                GTI.UnitData.AccessCode[i] = (string)val;
+                GTI.UnitData.AccessCode[i] = (string)ghGridAccessCode[COL_ACCESSCODE_INNERVAL, i].Value;
             }
             return true;
         }

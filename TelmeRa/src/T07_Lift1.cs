@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms.VisualStyles;
 using System.Windows.Forms;
+using TelmeRa.Common;
 
 namespace TelmeRa
 {
@@ -114,7 +115,7 @@ namespace TelmeRa
         public override void RefreshDispData()
         {
             //リフト情報を画面に設定する。
-            for (int liIdx = 0; liIdx < 16; liIdx++)
+            for (int liIdx = 0; liIdx < UnitData.ELEVATOR_MAX; liIdx++)
             {
                 // Stored Connect and ContactType are used directly as indexes, so anything other
                 // than -1, 0 or 1 throws.
@@ -149,7 +150,7 @@ namespace TelmeRa
         public override bool SetUnitData()
         {
             //リフト情報
-            for (int liIdx = 0; liIdx < 16; liIdx++)
+            for (int liIdx = 0; liIdx < UnitData.ELEVATOR_MAX; liIdx++)
             {
                 GTI.UnitData.Elevator[liIdx].ID = m_ElevatorList[liIdx].ID;
                 // SelectedIndex is -1 when nothing is selected, and is stored as is.

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using TelmeRa.Common;
+using TelmeRa.GUIControls;
 
 namespace TelmeRa
 {
@@ -58,11 +60,11 @@ namespace TelmeRa
                     // relies on Clear having just restored the unsorted 1..500 order.
                     int DispRowIndex = ResidenceInfoList[DataRowIndex].ID-1;
                     // 呼出ボタン番号
-                    ghLc.ghGridLcRelay["colCallButton", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].ID;
+                    ghLc.ghGridLcRelay[GTLcOutputControl.COL_CALLBUTTON, DispRowIndex].Value = ResidenceInfoList[DataRowIndex].ID;
                     // 部屋番号
-                    ghLc.ghGridLcRelay["colRoomNo", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomNo;
+                    ghLc.ghGridLcRelay[GTLcOutputControl.COL_ROOMNO, DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomNo;
                     // 名前
-                    ghLc.ghGridLcRelay["colRoomName", DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomName;
+                    ghLc.ghGridLcRelay[GTLcOutputControl.COL_ROOMNAME, DispRowIndex].Value = ResidenceInfoList[DataRowIndex].RoomName;
                 }
                 // エレベーター情報
                 TelmeRa.Common.ResidenceElevatorInfo[] lcOutputList = GTI.UnitData.LcOutput;
@@ -73,7 +75,7 @@ namespace TelmeRa
                     // searching the call button column rather than by index.
                     for (int j = 0; j < ghLc.ghGridLcRelay.Rows.Count; j++)
                     {
-                        if (lcOutputList[i].ID.Equals(ghLc.ghGridLcRelay["colCallButton", j].Value) == true)
+                        if (lcOutputList[i].ID.Equals(ghLc.ghGridLcRelay[GTLcOutputControl.COL_CALLBUTTON, j].Value))
                         {
                             DispRowIndex = j;
                             break;
@@ -89,7 +91,7 @@ namespace TelmeRa
                     {
                         // Elevator columns are named colID1, colID2, ...; ElevatorInfo[0] goes to
                         // colID1.
-                        string colName = string.Format("colID{0}", j + 1);
+                        string colName = string.Format(GTLcOutputControl.COL_LCID, j + 1);
                         ghLc.ghGridLcRelay[colName, DispRowIndex].Value = lcOutputList[i].ElevatorInfo[j];
                     }
                 }
@@ -98,15 +100,15 @@ namespace TelmeRa
                 // reapplies the order last chosen by the user.
                 if (btnSort.SortIndex == 0)
                 {
-                    Sort("colRoomName", "colRoomNo");
+                    Sort(GTLcOutputControl.COL_ROOMNAME, GTLcOutputControl.COL_ROOMNO);
                 }
                 else
                 {
-                    Sort("colRoomNo", "colRoomName");
+                    Sort(GTLcOutputControl.COL_ROOMNO, GTLcOutputControl.COL_ROOMNAME);
                 }
                 // Focus returns to the first elevator column of the top row so the current cell is
                 // never on a read-only key column.
-                ghLc.ghGridLcRelay.CurrentCell = ghLc.ghGridLcRelay[string.Format("colID{0}", 1), 0];
+                ghLc.ghGridLcRelay.CurrentCell = ghLc.ghGridLcRelay[string.Format(GTLcOutputControl.COL_LCID, 1), 0];
 
 
             }
@@ -124,10 +126,10 @@ namespace TelmeRa
             // The grid always holds exactly 500 rows, one per call button; row i starts as button
             // i+1 so later lookups by button number find a row even for buttons with no residence
             // data.
-            ghLc.ghGridLcRelay.RowCount = 500;
+            ghLc.ghGridLcRelay.RowCount = UnitData.RESIDENCE_MAX;
             for (int i = 0; i < ghLc.ghGridLcRelay.RowCount; i++)
             {
-                ghLc.ghGridLcRelay["colCallButton", i].Value = i + 1;
+                ghLc.ghGridLcRelay[GTLcOutputControl.COL_CALLBUTTON, i].Value = i + 1;
             }
         }
 
@@ -136,12 +138,12 @@ namespace TelmeRa
             if (btnSort.SortIndex == 0)
             {
                 // 部屋番号順
-                Sort("colRoomNo", "colRoomName");
+                Sort(GTLcOutputControl.COL_ROOMNO, GTLcOutputControl.COL_ROOMNAME);
             }
             else
             {
                 // 名前順
-                Sort("colRoomName", "colRoomNo");
+                Sort(GTLcOutputControl.COL_ROOMNAME, GTLcOutputControl.COL_ROOMNO);
             }
             // The index flips only after sorting, so the button text then names the order the next
             // click will apply.
@@ -157,8 +159,8 @@ namespace TelmeRa
             {
                 // Rows with neither a room number nor a name are left out of the sort and end up
                 // after the sorted rows.
-                if (string.IsNullOrEmpty((string)(row.Cells["colRoomNo"].Value)) &&
-                    string.IsNullOrEmpty((string)(row.Cells["colRoomName"].Value)))
+                if (string.IsNullOrEmpty((string)(row.Cells[GTLcOutputControl.COL_ROOMNO].Value)) &&
+                    string.IsNullOrEmpty((string)(row.Cells[GTLcOutputControl.COL_ROOMNAME].Value)))
                 {
                     continue;
                 }
@@ -175,18 +177,18 @@ namespace TelmeRa
                 insIndex++;
             }
             // Restores the fixed 500-row size after the rows have been moved.
-            ghLc.ghGridLcRelay.RowCount = 500;
+            ghLc.ghGridLcRelay.RowCount = UnitData.RESIDENCE_MAX;
 
             List<int> callNoList = new List<int>();
             // Collects the button numbers not held by the sorted rows, in ascending order; rows
             // after the sorted block are then renumbered with them, so every number 1..500 appears
             // exactly once.
-            for (int i = 0; i < 500; i++)
+            for (int i = 0; i < UnitData.RESIDENCE_MAX; i++)
             {
                 bool found = false;
                 for (int j = 0; j < rowList.Count; j++ )
                 {
-                    if( (i+1).Equals(ghLc.ghGridLcRelay.Rows[j].Cells["colCallButton"].Value)) {
+                    if( (i+1).Equals(ghLc.ghGridLcRelay.Rows[j].Cells[GTLcOutputControl.COL_CALLBUTTON].Value)) {
                         found = true;
                         break;
                     }
@@ -198,9 +200,9 @@ namespace TelmeRa
             }
             for (int i = 0; i < callNoList.Count; i++)
             {
-                ghLc.ghGridLcRelay.Rows[i+rowList.Count].Cells["colCallButton"].Value = callNoList[i];
+                ghLc.ghGridLcRelay.Rows[i+rowList.Count].Cells[GTLcOutputControl.COL_CALLBUTTON].Value = callNoList[i];
             }
-            ghLc.ghGridLcRelay.CurrentCell = ghLc.ghGridLcRelay[string.Format("colID{0}", 1), 0];
+            ghLc.ghGridLcRelay.CurrentCell = ghLc.ghGridLcRelay[string.Format(GTLcOutputControl.COL_LCID, 1), 0];
         }
 
         private void ghLc_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -218,7 +220,7 @@ namespace TelmeRa
             // column still accepts input.
             for (int i = 0; i < elvInfos.Length; i++)
             {
-                string idName = string.Format("colID{0}", i + 1);
+                string idName = string.Format(GTLcOutputControl.COL_LCID, i + 1);
                 if (elvInfos[i].Connect == 0)
                 {
                     ghLc.ghGridLcRelay.Columns[idName].DefaultCellStyle.BackColor = Color.FromKnownColor(KnownColor.Control);
@@ -240,11 +242,11 @@ namespace TelmeRa
             {
                 // Each row writes to LcOutput at index button number minus 1, so the row's
                 // position in the grid does not matter after sorting.
-                int CallSpotNo = int.Parse(row.Cells["colCallButton"].Value.ToString());
+                int CallSpotNo = int.Parse(row.Cells[GTLcOutputControl.COL_CALLBUTTON].Value.ToString());
                 // Sixteen elevator columns, colID1 to colID16, are written per row.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < UnitData.ELEVATOR_MAX; i++)
                 {
-                    string colName = string.Format("colID{0}", i + 1);
+                    string colName = string.Format(GTLcOutputControl.COL_LCID, i + 1);
                     object wkCellData = row.Cells[colName].Value;
                     if (wkCellData == null) {
                         wkCellData = "";

@@ -1492,11 +1492,11 @@ namespace TelmeRa.Common
                         {
                             int value = int.Parse(item[1]);
 
-                            if (value == 0)
+                            if (value == (int)eMode.GH)
                             {
                                 Mode = eMode.GH;
                             }
-                            else if (value == 1)
+                            else if (value == (int)eMode.GT)
                             {
                                 Mode = eMode.GT;
                             }
@@ -1556,13 +1556,11 @@ namespace TelmeRa.Common
                                 if (Mode == eMode.GH)
                                 {
                                     m_AccessCodeFigure = 4;
-                                    string[] val = GetArrayData(sr, item, ACCESSCODE_MAX_GH);
-                                    AccessCode = val;
+                                    AccessCode = GetArrayData(sr, item, ACCESSCODE_MAX_GH);
                                 }
                                 else
                                 {
-                                    string[] val = GetArrayData(sr, item, ACCESSCODE_MAX_GT);
-                                    AccessCode = val;
+                                    AccessCode = GetArrayData(sr, item, ACCESSCODE_MAX_GT);
                                 }
                                 break;
 
@@ -2026,14 +2024,14 @@ namespace TelmeRa.Common
                         // Null values are written as empty columns. This assignment changes the
                         // caller's array whenever an existing object[]-compatible array such as a
                         // string[] was passed as the params argument.
-                        value[i] = "";
+                        value[i] = NULL_VALUE;
                     }
 
                     Array array;
 
                     if (!value[i].GetType().IsArray)
                     {
-                        lineText += '\t'.ToString();
+                        lineText += SEPARATOR.ToString();
                         lineText += value[i].ToString();
                     }
                     else
@@ -2041,7 +2039,7 @@ namespace TelmeRa.Common
                         array = (Array)value[i];
                         foreach (object val in array)
                         {
-                            lineText += '\t'.ToString();
+                            lineText += SEPARATOR.ToString();
                             lineText += val.ToString();
                         }
                     }

@@ -304,7 +304,7 @@ namespace TelmeRa.GUIControls
                         {
                             // The format with an empty argument yields "colID", so every elevator
                             // column is checked.
-                            if (col.Name.StartsWith(string.Format("colID{0}", "")))
+                            if (col.Name.StartsWith(string.Format(GTLcOutputControl.COL_LCID, "")))
                             {
                                 if (!string.IsNullOrEmpty(realPasteCellData))
                                 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using TelmeRa.Common;
 
 namespace TelmeRa.GUIControls
 {
@@ -121,7 +122,7 @@ namespace TelmeRa.GUIControls
             );
 
             // GHW-LC ID1～16列を作成
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < UnitData.ELEVATOR_MAX; i++)
             {
                 int lcIdIndex = i + 1;
                 this.ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(
@@ -138,7 +139,7 @@ namespace TelmeRa.GUIControls
             // The header buttons above the grid replace its built-in column headers.
             this.ghGridLcRelay.ColumnHeadersVisible = false;
             // The row count is fixed at 500; the designer disables adding and deleting rows.
-            this.ghGridLcRelay.RowCount = 500;
+            this.ghGridLcRelay.RowCount = UnitData.RESIDENCE_MAX;
 
             // すべての列をソート不可能にする
             foreach (DataGridViewColumn col in this.ghGridLcRelay.Columns)
@@ -200,7 +201,7 @@ namespace TelmeRa.GUIControls
                 int num = int.Parse(button.Text);
 
                 // 指定したGHW-LC ID列内のセルをすべて選択状態にする。
-                this.ghGridLcRelay.Columns["colID" + num].Selected = true;
+                this.ghGridLcRelay.Columns[String.Format(COL_LCID, num)].Selected = true;
 
                 // The column is selected before the menu opens, so the column copy and paste
                 // handlers see that column's cells in SelectedCells.
@@ -513,7 +514,7 @@ namespace TelmeRa.GUIControls
             DataGridViewCell sourceCell = this.ghGridLcRelay.SelectedCells[0];
 
             // すべてのLC ID列に値適用
-            for (int index = 0; index < 16; index++)
+            for (int index = 0; index < UnitData.ELEVATOR_MAX; index++)
             {
                 // Writes the source cell's value into all 16 LC ID columns of its own row.
                 // SelectedCells[0] is the right-clicked cell: CellMouseDown selects exactly that
@@ -596,7 +597,7 @@ namespace TelmeRa.GUIControls
             // 直前コントロール位置取得用
             Point prevPoint = Point.Empty;
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < UnitData.ELEVATOR_MAX; i++)
             {
                 int colIndex = i + 1;
 

@@ -38,7 +38,7 @@ namespace TelmeRa.GUIControls
 
             switch (m.Msg)
 			{
-				case 0x0102: // WM_CHAR
+				case CommonFunc.WM_CHAR:
                     KeyPressEventArgs e = new KeyPressEventArgs((char)m.WParam.ToInt32());
                     // Three half-width character codes are remapped to Æ, Ø and Å before the input
                     // check, and WParam is rewritten so the base handler inserts the remapped
@@ -66,7 +66,7 @@ namespace TelmeRa.GUIControls
                         return;
                     }
                     break;
-                case (0x0302):   // WM_PASTE
+                case CommonFunc.WM_PASTE:
     				// Paste is fully handled by PasteText with the same input type and byte limit
     				// as typing; the default paste never runs.
     				CommonFunc.PasteText(this, InputType, MaxByteLen, false);
