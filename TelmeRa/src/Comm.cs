@@ -483,7 +483,6 @@ namespace TelmeRa
                 }
 
                 //暗証番号
-                string[] accessCode = GTI.UnitData.AccessCode;
                 if (m_Unit == eUnit.GH_Unit) {
                     // KPS and PS2 each return a burst of access-code replies. SendPacket reads up
                     // to 20 (KPS) or 500 (PS2) of them.
@@ -721,8 +720,7 @@ namespace TelmeRa
                 // Progress for INI/BCK/DKK/auth is drawn in the 0-10 range. After this flag turns
                 // true the main packets fill 10-99, and 100 is shown on success.
                 m_IsCommonPacketSent = false;
-                Queue<Packet> sendPack = CreateCommonIniPacket();
-                sendResult = SendLoop(sendPack);
+                sendResult = SendLoop(CreateCommonIniPacket());
 
                 if (sendResult == eSendRes.OK) {
                     if (auth) {
@@ -876,7 +874,7 @@ namespace TelmeRa
             int rcvCnt = 0;
             Packet rcvPack = null;
 
-            Packet.eRes res = m_COM.SendPacket((Packet)sendPack, isBcx);
+            Packet.eRes res = m_COM.SendPacket(sendPack, isBcx);
             Log.Write(string.Format("Send[{0}] Result:{1}", sendPack.Cmd, res));
 
             if (res == Packet.eRes.OK) {

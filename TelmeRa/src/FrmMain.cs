@@ -154,14 +154,12 @@ namespace TelmeRa
         /// </summary>
         private TabPage CreateTabPage(string name, string text, T00_TabWindowBase page)
         {
-            TabPage tabPage = new TabPage(text) 
+            return new TabPage(text) 
             { 
                 Name = name, 
                 Controls = { page }, 
                 AutoScroll = true 
             };
-
-            return tabPage;
         }
 
         /// <summary>
@@ -1292,8 +1290,7 @@ namespace TelmeRa
         public T00_TabWindowBase GetTabWindow(string name)
         {
             // Assumes each page holds its tab control as the first child.
-            T00_TabWindowBase tabBase = (T00_TabWindowBase)m_TabPages[name].Controls[0];
-            return tabBase;
+            return (T00_TabWindowBase)m_TabPages[name].Controls[0];
         }
 
         #endregion

@@ -295,8 +295,7 @@ namespace TelmeRa
         {
             // The digit count is read from the radio button text, so those texts must stay "4",
             // "5" and "6".
-            int figure = int.Parse((sender as RadioButton).Text);
-            m_Figure = figure;
+            m_Figure = int.Parse((sender as RadioButton).Text);
 
             GTGridTextBoxColumn col = (ghGridAccessCode.Columns[COL_ACCESSCODE] as GTGridTextBoxColumn);
             // Limits typing to the chosen length. The column is built with 6, the largest choice.

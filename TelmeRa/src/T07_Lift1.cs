@@ -171,7 +171,7 @@ namespace TelmeRa
             {
                 using (Comm oComm = new Comm())
                 {
-                    if (oComm.ConfirmConnect() == true)
+                    if (oComm.ConfirmConnect())
                     {
                     }
                 }

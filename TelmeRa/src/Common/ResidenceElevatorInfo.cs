@@ -1,5 +1,4 @@
 using System;
-using TP=TelmeRa.Common;
 
 namespace TelmeRa.Common {
 	#region エレベータ配置情報の格納クラス

@@ -513,7 +513,7 @@ namespace TelmeRa.Common
         {
             try
             {
-                Lang mode = (Lang)Enum.Parse(typeof(Lang), value);
+                Enum.Parse(typeof(Lang), value);
                 return true;
             }
             catch (Exception ex)
@@ -1659,9 +1659,7 @@ namespace TelmeRa.Common
 
                                     for (int i = 0; i < val.Length; i++)
                                     {
-                                        string[] data = val[i];
-
-                                        dataList.Add(ElevatorInfo.CreateInstance(no++, data));
+                                        dataList.Add(ElevatorInfo.CreateInstance(no++, val[i]));
                                     }
 
                                     Elevator = dataList.ToArray();
@@ -1676,8 +1674,7 @@ namespace TelmeRa.Common
 
                                     for (int i = 0; i < val.Length; i++)
                                     {
-                                        string[] data = val[i];
-                                        regList.Add(ResidenceElevatorInfo.CreateInstance(data));
+                                        regList.Add(ResidenceElevatorInfo.CreateInstance(val[i]));
                                     }
 
                                     LcOutput = regList.ToArray();
@@ -2199,7 +2196,7 @@ namespace TelmeRa.Common
 
             for (int i = 0; i < targetResidences.Count; i++)
             {
-                if (targetResidences[i].RoomName == null || String.IsNullOrEmpty(targetResidences[i].RoomName.ToString()))
+                if (targetResidences[i].RoomName == null || String.IsNullOrEmpty(targetResidences[i].RoomName))
                 {
                     return true;
                 }

@@ -71,8 +71,7 @@ namespace TelmeRa.GUIControls
 
             // A new Regex is built for every character checked. A type not listed in GetRegx
             // yields an empty pattern, which matches everything.
-            Regex objRegex = new Regex(strRegx);
-            return objRegex.IsMatch(c.ToString());
+            return new Regex(strRegx).IsMatch(c.ToString());
         }
 
         /// <summary>
@@ -484,9 +483,7 @@ namespace TelmeRa.GUIControls
             gr.Dispose();
 
             // Scale is relative to 96 dpi, so 144 dpi gives 1.5.
-            float dpiScale = dpiY / 96;
-
-            return dpiScale;
+            return dpiY / 96;
         }
     }
 }

@@ -200,8 +200,7 @@ namespace TelmeRa.GUIControls
                     }
                     else
                     {
-                        IndexOutOfRangeException over = new IndexOutOfRangeException();
-                        msg = over.Message;
+                        msg = new IndexOutOfRangeException().Message;
                     }
 
                     W09_Error.Show(msg);
@@ -223,7 +222,7 @@ namespace TelmeRa.GUIControls
 					for (int j = 0; j < inData[i].Length; j++)
 					{
 						// Hidden columns are skipped, however many lie side by side.
-						while (Columns[curColIndex].Visible == false)
+						while (!Columns[curColIndex].Visible)
 						{
 							curColIndex++;
 						}

@@ -146,7 +146,7 @@ namespace TelmeRa.GUIControls
         /// <param name="disposing">[true]-Release managed resources, [false]-Unmanaged only</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing == true && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -213,7 +213,7 @@ namespace TelmeRa.GUIControls
                     bool first = true;
                     foreach (ClsHeader ch in this.Headers.Values)
                     {
-                        if (ch.Visible == true)
+                        if (ch.Visible)
                         {
                             r.Width = ch.Width;
                             r2 = r;
@@ -241,7 +241,7 @@ namespace TelmeRa.GUIControls
                             // Text is placed against r, not the inset r2.
                             e.Graphics.DrawString(ch.Text, this.Font, fb, this.GetTextDrawPoint(e.Graphics, r, ch.Text));
                             r.X += ch.Width;
-                            if (first == true)
+                            if (first)
                             {
                                 // Only the first separator is pulled left by one to cancel r's
                                 // starting X of 1. With widths 80 and 60, separators fall at x =
@@ -270,8 +270,7 @@ namespace TelmeRa.GUIControls
             SizeF fSize = g.MeasureString(text, this.Font);
             // The text sits 4 pixels in from the column's left edge and is centred vertically
             // using integer division. A height of 24 with text 12 high gives y = 6.
-            Point p = new Point(r.X + 4, (this.Height + 1 - (int)fSize.Height) / 2);
-            return p;
+            return new Point(r.X + 4, (this.Height + 1 - (int)fSize.Height) / 2);
         }
 
         /// <summary>

@@ -245,7 +245,7 @@ namespace TelmeRa.GUIControls
 
                 // A click on the call button, room number or name columns selects the whole row; a
                 // click on a value column selects one cell.
-                if (IsColumnHeaderCell(e.ColumnIndex) == true)
+                if (IsColumnHeaderCell(e.ColumnIndex))
                 {
                     // 左の列ヘッダー（呼出ボタン、部屋番号、名称）の場合
 
@@ -326,7 +326,7 @@ namespace TelmeRa.GUIControls
             {
                 // Only the 16 value cells of the row are copied. The left columns are selected
                 // with the row but are not copied.
-                if (IsColumnHeaderCell(cell.ColumnIndex) == true)
+                if (IsColumnHeaderCell(cell.ColumnIndex))
                 {
                     // 列ヘッダーのセルはコピー不要のため、除外する
                     continue;
@@ -346,7 +346,7 @@ namespace TelmeRa.GUIControls
             int copyIndex = 0;
             foreach (DataGridViewCell cell in this.ghGridLcRelay.SelectedCells)
             {
-                if (IsColumnHeaderCell(cell.ColumnIndex) == true)
+                if (IsColumnHeaderCell(cell.ColumnIndex))
                 {
                     // 列ヘッダーのセルは除外する
                     continue;
@@ -378,7 +378,7 @@ namespace TelmeRa.GUIControls
             {
                 // In column selection no left-column cell is selected, but the check keeps copy
                 // and paste symmetric with the row version.
-                if (IsColumnHeaderCell(cell.ColumnIndex) == true)
+                if (IsColumnHeaderCell(cell.ColumnIndex))
                 {
                     // 列ヘッダーのセルはコピー不要のため、除外する
                     continue;
@@ -398,7 +398,7 @@ namespace TelmeRa.GUIControls
             int copyIndex = 0;
             foreach (DataGridViewCell cell in this.ghGridLcRelay.SelectedCells)
             {
-                if (IsColumnHeaderCell(cell.ColumnIndex) == true)
+                if (IsColumnHeaderCell(cell.ColumnIndex))
                 {
                     // 列ヘッダーのセルは除外する
                     continue;
@@ -491,7 +491,7 @@ namespace TelmeRa.GUIControls
         /// <param name="e"></param>
         private void SelectRow(DataGridViewCellEventArgs e)
         {
-            if (IsColumnHeaderCell(e.ColumnIndex) == true)
+            if (IsColumnHeaderCell(e.ColumnIndex))
             {
                 // 列ヘッダー列にのみ、行選択を行う
 
@@ -530,7 +530,7 @@ namespace TelmeRa.GUIControls
         /// <param name="e"></param>
         private void ghGridLcRelay_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (IsColumnHeaderCell(e.ColumnIndex) == true)
+            if (IsColumnHeaderCell(e.ColumnIndex))
             {
                 // 列ヘッダー列は無視
                 return;
@@ -561,7 +561,7 @@ namespace TelmeRa.GUIControls
         /// <param name="e"></param>
         private void ghGridLcRelay_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (IsColumnHeaderCell(e.ColumnIndex) == true)
+            if (IsColumnHeaderCell(e.ColumnIndex))
             {
                 // 列ヘッダー列は無視
                 return;

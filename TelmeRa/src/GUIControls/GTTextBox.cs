@@ -46,17 +46,17 @@ namespace TelmeRa.GUIControls
                     if (e.KeyChar == 0xFF86)
                     {
                         e.KeyChar = 'Æ';
-                        m.WParam = (IntPtr)(int)e.KeyChar;
+                        m.WParam = (IntPtr)e.KeyChar;
                     }
                     else if (e.KeyChar == 0xFF98)
                     {
                         e.KeyChar = 'Ø';
-                        m.WParam = (IntPtr)(int)e.KeyChar;
+                        m.WParam = (IntPtr)e.KeyChar;
                     }
                     else if (e.KeyChar == 0xFF85)
                     {
                         e.KeyChar = 'Å';
-                        m.WParam = (IntPtr)(int)e.KeyChar;
+                        m.WParam = (IntPtr)e.KeyChar;
                     }
 
                     //データ制御を行う （インターナショナル対応）
