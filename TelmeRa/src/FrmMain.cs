@@ -205,7 +205,6 @@ namespace TelmeRa
         /// </summary>
         private void ChangeTabVisible()
         {
-            bool optionalPageAdded = false;
             // The old index is remembered because clearing and re-adding pages resets the
             // selection.
             int iSelected = tabWindow.SelectedIndex;
@@ -221,7 +220,6 @@ namespace TelmeRa
                     if (menuLiftSetting.Checked)
                     {
                         tabWindow.TabPages.Add(page);
-                        optionalPageAdded = true;
                     }
                 }
                 else if (page.Name.Equals(TAB_TERMI))
@@ -229,7 +227,6 @@ namespace TelmeRa
                     if (menuTerminalSetting.Checked)
                     {
                         tabWindow.TabPages.Add(page);
-                        optionalPageAdded = true;
                     }
                 }
                 else
@@ -238,23 +235,15 @@ namespace TelmeRa
                 }
             }
             tabWindow.ResumeLayout();
-            // The old index is restored when it is still in range, whether or not a lift or
-            // terminal page was added back, and falls back to the first tab when fewer pages
-            // remain.
-            if (optionalPageAdded && iSelected < tabWindow.TabPages.Count)
+            // The old index is restored when it is still in range, and falls back to the first
+            // tab when fewer pages remain.
+            if (iSelected > tabWindow.TabPages.Count - 1)
             {
-                tabWindow.SelectedIndex = iSelected;
+                tabWindow.SelectedIndex = 0;
             }
             else
             {
-                if (iSelected > tabWindow.TabPages.Count - 1)
-                {
-                    tabWindow.SelectedIndex = 0;
-                }
-                else
-                {
-                    tabWindow.SelectedIndex = iSelected;
-                }
+                tabWindow.SelectedIndex = iSelected;
             }
         }
 
