@@ -42,11 +42,11 @@ namespace TelmeRa
         /// <param name="disposing">[true]-Release managed resources, [false]-Unmanaged only</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing == true && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            if (disposing == true)
+            if (disposing)
             {
                 m_ShownEvent.Close();
             }
